@@ -1,0 +1,38 @@
+using System;
+using System.Reflection;
+using System.IO;
+
+namespace App
+{
+    internal class app
+    {
+        static private string spath = "";
+
+        /// <summary>
+        /// CodeBase gives a "file:" URI. Taking the directory and removing the "file:\" prefix
+        /// leaves a local folder path with a trailing backslash.
+        /// </summary>
+        static public void InitPath()
+        {
+            string pathstr = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+            spath = pathstr.Replace("file:\\", "") + "\\";
+        }
+
+        static public string Path
+        {
+            get
+            {
+                // An empty value means not yet set, so the path is worked out on first use.
+                if (spath == "")
+                {
+                    InitPath();
+                }
+                return spath;
+            }
+        }
+
+        public app()
+        {
+        }
+    }
+}
