@@ -17,4 +17,13 @@ namespace I_7532_FD_Utility
         /// </summary>
         public static byte[] CANFD_DLC2DBN = new byte[16] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 12, 16, 20, 24, 32, 48, 64 };
     }
+
+    /// <summary>
+    /// Stored in the map, merge and split enable modes; the pages test the Enable bit.
+    /// </summary>
+    public enum CANRuleEnableMode
+    {
+        Disable = 0,
+        Enable = 1,
+    }
 }

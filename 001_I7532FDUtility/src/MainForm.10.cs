@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Language;
 using App;
 using I7532FD_Net;
 

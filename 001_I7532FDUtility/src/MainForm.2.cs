@@ -19,6 +19,8 @@ namespace I_7532_FD_Utility
 	{
         ushort[] CANFD_PID = new ushort[8];
         uint[] CANFD_BID = new uint[8];
+        // Device-list index (into CANFD_PID/CANFD_BID) of each module list entry.
+        byte[] ModuleListIndex = new byte[8];
         short SelectedDevice = -1, StartToConfigDevice = -1;
         public string strFormLanguage = "EN";
         public int CANRule_SelRowIndex = -1;
@@ -139,6 +141,12 @@ namespace I_7532_FD_Utility
 		{
 			this.Text = string.Format("{0} v{1}", AssemblyProduct, AssemblyVersion);
 
+			// The choice saved by LanguageInit is used from the start.
+			XmlDocument xDoc = new XmlDocument();
+			xDoc.Load(App.app.Path + "Language.xml");
+			strFormLanguage = xDoc.DocumentElement["Language_Init"].InnerText;
+			ChangeLanguage(strFormLanguage);
+
 			I7532FD.CANFD_ScanDevice();
 
 			CANFD_COUNT = I7532FD.CANFD_ListDevice(CANFD_PID, CANFD_BID);
@@ -155,14 +163,14 @@ namespace I_7532_FD_Utility
 							// The board ID is shown in hex so modules of the same type can be told
 							// apart.
 							string strDeviceName = string.Format("{0} ({1:X})", "I-7532-FD", CANFD_BID[i]);
-							cboModuleName.Items.Add(strDeviceName);
+							ModuleListIndex[cboModuleName.Items.Add(strDeviceName)] = i;
 						}
 						break;
 				}
 			}
 
 			// Selecting index 0 raises SelectedIndexChanged, which sets SelectedDevice.
-			if (CANFD_COUNT > 0)
+			if (cboModuleName.Items.Count > 0)
 			{
 				cboModuleName.SelectedIndex = 0;
 				MainFormCtl_Enable();
@@ -215,9 +223,10 @@ namespace I_7532_FD_Utility
 		{
 			// Switching to a different module closes the handle held for the previous one before
 			// the new index is recorded.
+			short NewDevice = (short)((cboModuleName.SelectedIndex < 0) ? -1 : ModuleListIndex[cboModuleName.SelectedIndex]);
 			if (SelectedDeviceOpen)
 			{
-				if (SelectedDevice != cboModuleName.SelectedIndex)
+				if (SelectedDevice != NewDevice)
 				{
 					I7532FD.CANFD_CloseDevice(CANFD_DEVID);
 					SelectedDeviceOpen = false;
@@ -225,7 +234,7 @@ namespace I_7532_FD_Utility
 				}
 			}
 
-			SelectedDevice = (short)cboModuleName.SelectedIndex;
+			SelectedDevice = NewDevice;
 		}
 
 		private void btnRefresh_Click(object sender, EventArgs e)
@@ -250,13 +259,13 @@ namespace I_7532_FD_Utility
 					case 526: //(0x20E)
 						{
 							string strDeviceName = string.Format("{0} ({1:X})","I-7532-FD", CANFD_BID[i]);
-							cboModuleName.Items.Add(strDeviceName);
+							ModuleListIndex[cboModuleName.Items.Add(strDeviceName)] = i;
 						}
 						break;
 				}
 			}
 
-			if (CANFD_COUNT > 0)
+			if (cboModuleName.Items.Count > 0)
 			{
 				cboModuleName.SelectedIndex = 0;
 				MainFormCtl_Enable();

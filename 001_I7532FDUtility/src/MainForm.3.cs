@@ -187,7 +187,7 @@ namespace I_7532_FD_Utility {
                     out tmpForward.brs, out tmpForward.stuff, out tmpForward.dlc, out tmpForward.stuffbyte);
                 if (iRet != 0)
                 {
-                    MessageBox.Show(String.Format("CANFD_GetCANEXTIDFilter error. iRet={0}", iRet),
+                    MessageBox.Show(String.Format("CANFD_GetCANForwardRule error. iRet={0}", iRet),
                         "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }

@@ -9,14 +9,6 @@ namespace I_7532_FD_Utility
 {
     public partial class MainForm : Form
     {
-        private Button btnSaveConfigToFile;
-        private Button btnConfigDevice;
-
-        private byte CANFD_COUNT;
-        public CANParam CAN1Param;
-        public CANParam CAN2Param;
-        private short StartToConfigDevice;
-
         private void btnLoadConfigFromFile_Click(object sender, EventArgs e)
         {
             OpenFileDialog dlgOpenFile = new OpenFileDialog();
@@ -58,6 +50,9 @@ namespace I_7532_FD_Utility
                             // name in the file also makes it fail.
                             if (device_name != "I-7532-FD")
                             {
+                                StartToConfigDevice = 0;
+                                btnConfigDevice.Enabled = false;
+                                btnSaveConfigToFile.Enabled = false;
                                 MessageBox.Show("Invalid file format.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 return;
                             }

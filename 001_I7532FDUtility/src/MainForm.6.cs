@@ -183,19 +183,19 @@ namespace I_7532_FD_Utility
 						}
 
 						// Each display cell reads "source > destination". A side shows "*" when
-						// its enable bit for that field is clear. Bits 0 to 6 select fdf, xtd,
-						// rtr, size, brs, id and data. For example, an enable value of 0x21 shows
-						// only fdf and id.
+						// its enable bit for that field is clear. Bits 0 to 6 select id, rtr,
+						// xtd, size, brs, fdf and data, as MapConfig writes them. For example, an
+						// enable value of 0x21 shows only id and fdf.
 						for(int i=0; i<CAN1Param.CANRule.Map_Number; i++) {
 							txt[0] = String.Format("{0} > {1}",
-							                       ((CAN1Param.CANRule.arrMap[i].CANMsg_Src.enable & 1) == 1) ? CAN1Param.CANRule.arrMap[i].CANMsg_Src.fdf.ToString() : "*",
-							                       ((CAN1Param.CANRule.arrMap[i].CANMsg_Dest.enable & 1) == 1) ? CAN1Param.CANRule.arrMap[i].CANMsg_Dest.fdf.ToString() : "*");
+							                       ((CAN1Param.CANRule.arrMap[i].CANMsg_Src.enable >> 5 & 1) == 1) ? CAN1Param.CANRule.arrMap[i].CANMsg_Src.fdf.ToString() : "*",
+							                       ((CAN1Param.CANRule.arrMap[i].CANMsg_Dest.enable >> 5 & 1) == 1) ? CAN1Param.CANRule.arrMap[i].CANMsg_Dest.fdf.ToString() : "*");
 							txt[1] = String.Format("{0} > {1}",
-							                       ((CAN1Param.CANRule.arrMap[i].CANMsg_Src.enable >> 1 & 1) == 1) ? CAN1Param.CANRule.arrMap[i].CANMsg_Src.xtd.ToString() : "*",
-							                       ((CAN1Param.CANRule.arrMap[i].CANMsg_Dest.enable >> 1 & 1) == 1) ? CAN1Param.CANRule.arrMap[i].CANMsg_Dest.xtd.ToString() : "*");
+							                       ((CAN1Param.CANRule.arrMap[i].CANMsg_Src.enable >> 2 & 1) == 1) ? CAN1Param.CANRule.arrMap[i].CANMsg_Src.xtd.ToString() : "*",
+							                       ((CAN1Param.CANRule.arrMap[i].CANMsg_Dest.enable >> 2 & 1) == 1) ? CAN1Param.CANRule.arrMap[i].CANMsg_Dest.xtd.ToString() : "*");
 							txt[2] = String.Format("{0} > {1}",
-							                       ((CAN1Param.CANRule.arrMap[i].CANMsg_Src.enable >> 2 & 1) == 1) ? CAN1Param.CANRule.arrMap[i].CANMsg_Src.rtr.ToString() : "*",
-							                       ((CAN1Param.CANRule.arrMap[i].CANMsg_Dest.enable >> 2 & 1) == 1) ? CAN1Param.CANRule.arrMap[i].CANMsg_Dest.rtr.ToString() : "*");
+							                       ((CAN1Param.CANRule.arrMap[i].CANMsg_Src.enable >> 1 & 1) == 1) ? CAN1Param.CANRule.arrMap[i].CANMsg_Src.rtr.ToString() : "*",
+							                       ((CAN1Param.CANRule.arrMap[i].CANMsg_Dest.enable >> 1 & 1) == 1) ? CAN1Param.CANRule.arrMap[i].CANMsg_Dest.rtr.ToString() : "*");
 							txt[3] = String.Format("{0} > {1}",
 							                       ((CAN1Param.CANRule.arrMap[i].CANMsg_Src.enable >> 3 & 1) == 1) ? CAN1Param.CANRule.arrMap[i].CANMsg_Src.size.ToString() : "*",
 							                       ((CAN1Param.CANRule.arrMap[i].CANMsg_Dest.enable >> 3 & 1) == 1) ? CAN1Param.CANRule.arrMap[i].CANMsg_Dest.size.ToString() : "*");
@@ -205,8 +205,8 @@ namespace I_7532_FD_Utility
 							// The ID is shown as uppercase hex through a long conversion, so id
 							// 427 appears as "1AB".
 							txt[5] = String.Format("{0} > {1}",
-							                       ((CAN1Param.CANRule.arrMap[i].CANMsg_Src.enable >> 5 & 1) == 1) ? Convert.ToString((long)CAN1Param.CANRule.arrMap[i].CANMsg_Src.id, 16).ToUpper() : "*",
-							                       ((CAN1Param.CANRule.arrMap[i].CANMsg_Dest.enable >> 5 & 1) == 1) ? Convert.ToString((long)CAN1Param.CANRule.arrMap[i].CANMsg_Dest.id, 16).ToUpper() : "*");
+							                       ((CAN1Param.CANRule.arrMap[i].CANMsg_Src.enable & 1) == 1) ? Convert.ToString((long)CAN1Param.CANRule.arrMap[i].CANMsg_Src.id, 16).ToUpper() : "*",
+							                       ((CAN1Param.CANRule.arrMap[i].CANMsg_Dest.enable & 1) == 1) ? Convert.ToString((long)CAN1Param.CANRule.arrMap[i].CANMsg_Dest.id, 16).ToUpper() : "*");
 							txt[6] = String.Format("{0} > {1}",
 							                       ((CAN1Param.CANRule.arrMap[i].CANMsg_Src.enable >> 6 & 1) == 1) ? CAN1Param.CANRule.arrMap[i].CANMsg_Src.strdata : "*",
 							                       ((CAN1Param.CANRule.arrMap[i].CANMsg_Dest.enable >> 6 & 1) == 1) ? CAN1Param.CANRule.arrMap[i].CANMsg_Dest.strdata : "*");
@@ -234,14 +234,14 @@ namespace I_7532_FD_Utility
 
 						for(int i=0; i<CAN2Param.CANRule.Map_Number; i++) {
 							txt[0] = String.Format("{0} > {1}",
-							                       ((CAN2Param.CANRule.arrMap[i].CANMsg_Src.enable & 1) == 1) ? CAN2Param.CANRule.arrMap[i].CANMsg_Src.fdf.ToString() : "*",
-							                       ((CAN2Param.CANRule.arrMap[i].CANMsg_Dest.enable & 1) == 1) ? CAN2Param.CANRule.arrMap[i].CANMsg_Dest.fdf.ToString() : "*");
+							                       ((CAN2Param.CANRule.arrMap[i].CANMsg_Src.enable >> 5 & 1) == 1) ? CAN2Param.CANRule.arrMap[i].CANMsg_Src.fdf.ToString() : "*",
+							                       ((CAN2Param.CANRule.arrMap[i].CANMsg_Dest.enable >> 5 & 1) == 1) ? CAN2Param.CANRule.arrMap[i].CANMsg_Dest.fdf.ToString() : "*");
 							txt[1] = String.Format("{0} > {1}",
-							                       ((CAN2Param.CANRule.arrMap[i].CANMsg_Src.enable >> 1 & 1) == 1) ? CAN2Param.CANRule.arrMap[i].CANMsg_Src.xtd.ToString() : "*",
-							                       ((CAN2Param.CANRule.arrMap[i].CANMsg_Dest.enable >> 1 & 1) == 1) ? CAN2Param.CANRule.arrMap[i].CANMsg_Dest.xtd.ToString() : "*");
+							                       ((CAN2Param.CANRule.arrMap[i].CANMsg_Src.enable >> 2 & 1) == 1) ? CAN2Param.CANRule.arrMap[i].CANMsg_Src.xtd.ToString() : "*",
+							                       ((CAN2Param.CANRule.arrMap[i].CANMsg_Dest.enable >> 2 & 1) == 1) ? CAN2Param.CANRule.arrMap[i].CANMsg_Dest.xtd.ToString() : "*");
 							txt[2] = String.Format("{0} > {1}",
-							                       ((CAN2Param.CANRule.arrMap[i].CANMsg_Src.enable >> 2 & 1) == 1) ? CAN2Param.CANRule.arrMap[i].CANMsg_Src.rtr.ToString() : "*",
-							                       ((CAN2Param.CANRule.arrMap[i].CANMsg_Dest.enable >> 2 & 1) == 1) ? CAN2Param.CANRule.arrMap[i].CANMsg_Dest.rtr.ToString() : "*");
+							                       ((CAN2Param.CANRule.arrMap[i].CANMsg_Src.enable >> 1 & 1) == 1) ? CAN2Param.CANRule.arrMap[i].CANMsg_Src.rtr.ToString() : "*",
+							                       ((CAN2Param.CANRule.arrMap[i].CANMsg_Dest.enable >> 1 & 1) == 1) ? CAN2Param.CANRule.arrMap[i].CANMsg_Dest.rtr.ToString() : "*");
 							txt[3] = String.Format("{0} > {1}",
 							                       ((CAN2Param.CANRule.arrMap[i].CANMsg_Src.enable >> 3 & 1) == 1) ? CAN2Param.CANRule.arrMap[i].CANMsg_Src.size.ToString() : "*",
 							                       ((CAN2Param.CANRule.arrMap[i].CANMsg_Dest.enable >> 3 & 1) == 1) ? CAN2Param.CANRule.arrMap[i].CANMsg_Dest.size.ToString() : "*");
@@ -249,8 +249,8 @@ namespace I_7532_FD_Utility
 							                       ((CAN2Param.CANRule.arrMap[i].CANMsg_Src.enable >> 4 & 1) == 1) ? CAN2Param.CANRule.arrMap[i].CANMsg_Src.brs.ToString() : "*",
 							                       ((CAN2Param.CANRule.arrMap[i].CANMsg_Dest.enable >> 4 & 1) == 1) ? CAN2Param.CANRule.arrMap[i].CANMsg_Dest.brs.ToString() : "*");
 							txt[5] = String.Format("{0} > {1}",
-							                       ((CAN2Param.CANRule.arrMap[i].CANMsg_Src.enable >> 5 & 1) == 1) ? Convert.ToString((long)CAN2Param.CANRule.arrMap[i].CANMsg_Src.id, 16).ToUpper() : "*",
-							                       ((CAN2Param.CANRule.arrMap[i].CANMsg_Dest.enable >> 5 & 1) == 1) ? Convert.ToString((long)CAN2Param.CANRule.arrMap[i].CANMsg_Dest.id, 16).ToUpper() : "*");
+							                       ((CAN2Param.CANRule.arrMap[i].CANMsg_Src.enable & 1) == 1) ? Convert.ToString((long)CAN2Param.CANRule.arrMap[i].CANMsg_Src.id, 16).ToUpper() : "*",
+							                       ((CAN2Param.CANRule.arrMap[i].CANMsg_Dest.enable & 1) == 1) ? Convert.ToString((long)CAN2Param.CANRule.arrMap[i].CANMsg_Dest.id, 16).ToUpper() : "*");
 							txt[6] = String.Format("{0} > {1}",
 							                       ((CAN2Param.CANRule.arrMap[i].CANMsg_Src.enable >> 6 & 1) == 1) ? CAN2Param.CANRule.arrMap[i].CANMsg_Src.strdata : "*",
 							                       ((CAN2Param.CANRule.arrMap[i].CANMsg_Dest.enable >> 6 & 1) == 1) ? CAN2Param.CANRule.arrMap[i].CANMsg_Dest.strdata : "*");

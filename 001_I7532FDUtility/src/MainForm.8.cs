@@ -9,30 +9,6 @@ namespace I_7532_FD_Utility
     {
         #region Variable declarations
         /* Splitting controls */
-        private DataGridView dgvCANRule_Split;   // 'Current CAN Rule' data view
-        private CheckBox chkCANEnable_Split;     // 'Enable CAN [X]' checkbox
-        private ComboBox cboCANPort_Split;       // 'Port Selection' combo box
-
-        /// <summary>
-        /// Confirm writes the rule list into this object. The shown code only fills it and sends
-        /// nothing to the device.
-        /// </summary>
-        public CANParam CAN1Param;               // stores all the CAN1 parameters
-        public CANParam CAN2Param;               // stores all the CAN2 parameters
-
-        public DataTable dt_CANSplitRule;        // Splitting rules shown on the 'Current CAN Rule' data list
-        /// <summary>
-        /// SplitConfig is opened for both Add and Modify, and this field records which button
-        /// opened it, so it is set before each ShowDialog call.
-        /// </summary>
-        public byte CANRule_TrigButton;          // '0': When a new element is added (button 'Add' is pressed)
-                                                 // '1': When modify an element (button 'Modify' is pressed)
-        private SplitConfig frmSplitConfig;      // Splitting configuration window
-        /// <summary>
-        /// Row index captured for Modify before the dialog opens. It stays at the last modified row
-        /// until the next Modify overwrites it.
-        /// </summary>
-        public int CANRule_SelRowIndex;          // current selected row index
         #endregion
 
         #region UI controls trigger functions

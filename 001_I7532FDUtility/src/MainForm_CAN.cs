@@ -11,24 +11,6 @@ namespace I_7532_FD_Utility
     partial class MainForm : Form
     {
         #region [variable declaration]
-        private ComboBox cboCANPort_Map;
-        private CheckBox chkCANEnable_Map;
-        private DataGridView dgvCANRule_Map;
-
-        private ComboBox cboCANPort_Merge;
-        private DataGridView dgvCANRule_Merge;
-        private CheckBox chkCANEnable_Merge;
-
-        public CANParam CAN1Param;
-        public CANParam CAN2Param;
-
-        public DataTable dt_CANMapRule;
-        public DataTable dt_CANMergeRule;
-        public byte CANRule_TrigButton;
-
-        MergeConfig frmMergeConfig = null;
-
-        public int CANRule_SelRowIndex;
         #endregion /// [variable declaration]
 
         #region [Event Handler]

@@ -423,19 +423,19 @@ public class MapConfig : System.Windows.Forms.Form
 
         // A field whose enable bit is clear is shown as "*" in the rule table. Each cell reads
         // "source > destination".
-        str[0] = String.Format("{0} > {1}", ((SrcCANFrame.enable & 1) == 1) ? SrcCANFrame.fdf.ToString() : "*",
-                                           ((DestCANFrame.enable & 1) == 1) ? DestCANFrame.fdf.ToString() : "*");
-        str[1] = String.Format("{0} > {1}", (((SrcCANFrame.enable >> 1) & 1) == 1) ? SrcCANFrame.xtd.ToString() : "*",
-                                           (((DestCANFrame.enable >> 1) & 1) == 1) ? DestCANFrame.xtd.ToString() : "*");
-        str[2] = String.Format("{0} > {1}", (((SrcCANFrame.enable >> 2) & 1) == 1) ? SrcCANFrame.rtr.ToString() : "*",
-                                           (((DestCANFrame.enable >> 2) & 1) == 1) ? DestCANFrame.rtr.ToString() : "*");
+        str[0] = String.Format("{0} > {1}", (((SrcCANFrame.enable >> 5) & 1) == 1) ? SrcCANFrame.fdf.ToString() : "*",
+                                           (((DestCANFrame.enable >> 5) & 1) == 1) ? DestCANFrame.fdf.ToString() : "*");
+        str[1] = String.Format("{0} > {1}", (((SrcCANFrame.enable >> 2) & 1) == 1) ? SrcCANFrame.xtd.ToString() : "*",
+                                           (((DestCANFrame.enable >> 2) & 1) == 1) ? DestCANFrame.xtd.ToString() : "*");
+        str[2] = String.Format("{0} > {1}", (((SrcCANFrame.enable >> 1) & 1) == 1) ? SrcCANFrame.rtr.ToString() : "*",
+                                           (((DestCANFrame.enable >> 1) & 1) == 1) ? DestCANFrame.rtr.ToString() : "*");
         str[3] = String.Format("{0} > {1}", (((SrcCANFrame.enable >> 3) & 1) == 1) ? SrcCANFrame.size.ToString() : "*",
                                            (((DestCANFrame.enable >> 3) & 1) == 1) ? DestCANFrame.size.ToString() : "*");
         str[4] = String.Format("{0} > {1}", (((SrcCANFrame.enable >> 4) & 1) == 1) ? SrcCANFrame.brs.ToString() : "*",
                                            (((DestCANFrame.enable >> 4) & 1) == 1) ? DestCANFrame.brs.ToString() : "*");
         // IDs appear here in unpadded upper-case hex, unlike the padded edit boxes.
-        str[5] = String.Format("{0} > {1}", (((SrcCANFrame.enable >> 5) & 1) == 1) ? Convert.ToString(SrcCANFrame.id, 16).ToUpper() : "*",
-                                           (((DestCANFrame.enable >> 5) & 1) == 1) ? Convert.ToString(DestCANFrame.id, 16).ToUpper() : "*");
+        str[5] = String.Format("{0} > {1}", ((SrcCANFrame.enable & 1) == 1) ? Convert.ToString(SrcCANFrame.id, 16).ToUpper() : "*",
+                                           ((DestCANFrame.enable & 1) == 1) ? Convert.ToString(DestCANFrame.id, 16).ToUpper() : "*");
         str[6] = String.Format("{0} > {1}", (((SrcCANFrame.enable >> 6) & 1) == 1) ? SrcCANFrame.strdata : "*",
                                           (((DestCANFrame.enable >> 6) & 1) == 1) ? DestCANFrame.strdata : "*");
 

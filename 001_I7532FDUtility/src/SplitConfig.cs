@@ -25,6 +25,15 @@ namespace I_7532_FD_Utility
         /// </summary>
         public int CANMsg_SelRowIndex = -1;
 
+        /// <summary>
+        /// Values of CANMsg_TrigButton: which button opened the CAN message dialog.
+        /// </summary>
+        public enum emTrigButton
+        {
+            Add = 0,
+            Modify = 1,
+        }
+
         public SplitConfig()
         {
             InitializeComponent();

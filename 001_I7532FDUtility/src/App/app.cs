@@ -10,12 +10,13 @@ namespace App
 
         /// <summary>
         /// CodeBase gives a "file:" URI. Taking the directory and removing the "file:\" prefix
-        /// leaves a local folder path with a trailing backslash.
+        /// (Windows) or the "file:" prefix (Mono, "file:/dir") leaves a local folder path with a
+        /// trailing directory separator.
         /// </summary>
         static public void InitPath()
         {
             string pathstr = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
-            spath = pathstr.Replace("file:\\", "") + "\\";
+            spath = pathstr.Replace("file:\\", "").Replace("file:", "") + System.IO.Path.DirectorySeparatorChar;
         }
 
         static public string Path

@@ -1,0 +1,18 @@
+using System;
+using System.Windows.Forms;
+
+namespace I_7532_FD_Utility
+{
+    static class Program
+    {
+        /// <summary>
+        /// The main entry point. STA is required by the file dialogs.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.Run(new MainForm());
+        }
+    }
+}
