@@ -16,7 +16,8 @@
 #include <stdlib.h>
 #include <string.h>
 
-#define MAX_UNITS   8
+#define MAX_UNITS   8       /* units listed at once (the program passes arrays of 8) */
+#define MAX_RECORDS 64      /* units remembered since the process started */
 #define MAX_RULES   32
 #define MAX_STD     128
 #define MAX_EXT     64
@@ -59,7 +60,7 @@ typedef struct {
 } unit_t;
 
 /* Every unit seen since the process started keeps its state here. */
-static unit_t units[MAX_UNITS];
+static unit_t units[MAX_RECORDS];
 static uint16_t listed_pid[MAX_UNITS];
 static uint32_t listed_bid[MAX_UNITS];
 static int listed_count;
@@ -109,7 +110,7 @@ static unit_t *unit_record(uint16_t pid, uint32_t bid, uint16_t fw, uint16_t rsw
 {
     int i, free_slot = -1;
 
-    for (i = 0; i < MAX_UNITS; i++) {
+    for (i = 0; i < MAX_RECORDS; i++) {
         if (units[i].used && units[i].pid == pid && units[i].bid == bid) {
             units[i].fw = fw;
             units[i].rsw = rsw;
@@ -134,7 +135,7 @@ static unit_t *unit_record(uint16_t pid, uint32_t bid, uint16_t fw, uint16_t rsw
 /* Handles are the record index plus one; only open units answer. */
 static unit_t *open_unit(uint16_t handle)
 {
-    if (handle == 0 || handle > MAX_UNITS || !units[handle - 1].used || !units[handle - 1].open)
+    if (handle == 0 || handle > MAX_RECORDS || !units[handle - 1].used || !units[handle - 1].open)
         return NULL;
     return &units[handle - 1];
 }
