@@ -22,6 +22,7 @@ namespace I7532FD.Tests
         public readonly List<string> Messages = new List<string>();
         readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
         readonly HashSet<Form> seen = new HashSet<Form>();
+        Exception answerError;
 
         public static void Run(string units, Action<Ui> body)
         {
@@ -42,12 +43,17 @@ namespace I7532FD.Tests
                     body(ui);
                 }
                 catch (Exception ex) { error = ex; }
+                error = ui.answerError ?? error;
                 timer.Stop();
                 if (ui.Main != null && !ui.Main.IsDisposed) ui.Main.Dispose();
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            thread.Join();
+            if (!thread.Join(60000))
+            {
+                thread.Abort();
+                throw new TimeoutException("a window was left open");
+            }
             if (error != null) throw new Exception(error.Message, error);
         }
 
@@ -68,7 +74,11 @@ namespace I7532FD.Tests
                 else if (answers.Count > 0)
                 {
                     Action<Form> answer = answers.Dequeue();
-                    f.BeginInvoke((Action)(() => answer(f)));
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        try { answer(f); }
+                        catch (Exception ex) { answerError = answerError ?? ex; f.Close(); }
+                    }));
                 }
             }
         }
@@ -122,6 +132,18 @@ namespace I7532FD.Tests
             Assert.Equal(0, Driver.CANFD_OpenDevice(out handle, pid, bid));
             read(handle);
             Driver.CANFD_CloseDevice(handle);
+        }
+
+        /// <summary>Raises a control's event as the user's action would (OnLeave, OnKeyPress, ...).</summary>
+        public static void Raise(object control, string onEvent, EventArgs e)
+        {
+            control.GetType().GetMethod(onEvent, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(control, new object[] { e });
+        }
+
+        public static void Select(object form, string grid, int row)
+        {
+            DataGridView g = Get<DataGridView>(form, grid);
+            g.CurrentCell = g.Rows[row].Cells[0];
         }
 
         public static string LastOf(List<string> messages) { return messages.Count == 0 ? null : messages[messages.Count - 1]; }

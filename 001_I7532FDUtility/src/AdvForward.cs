@@ -747,7 +747,7 @@ namespace I_7532_FD_Utility
 				MessageBox.Show(String.Format("Set advanced forwarding rules successfully."), "Info.", MessageBoxButtons.OK, MessageBoxIcon.Information);
 				// The owner's settings are written only here. Cancel and closing the window leave
 				// them unchanged.
-				Dispose();
+				Close();
 			}
 			catch (Exception exc)
 			{
@@ -779,7 +779,7 @@ namespace I_7532_FD_Utility
 
 		private void btnCANForwardCancel_Click(object sender, System.EventArgs e)
 		{
-			Dispose();
+			Close();
 		}
 
 	}
