@@ -146,6 +146,17 @@ namespace I7532FD.Tests
             g.CurrentCell = g.Rows[row].Cells[0];
         }
 
+        /// <summary>Lets the form run (timers included) until the condition holds or 5 s pass.</summary>
+        public static void WaitFor(Func<bool> condition)
+        {
+            DateTime end = DateTime.Now.AddSeconds(5);
+            while (!condition() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
         public static string LastOf(List<string> messages) { return messages.Count == 0 ? null : messages[messages.Count - 1]; }
     }
 }
