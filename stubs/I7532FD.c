@@ -27,6 +27,15 @@
 #define ERR_PORT        3
 #define ERR_PARAM       4
 
+/* Merge and split rules share one layout: per rule a message count, a CAN FD format and
+ * eight classic formats. */
+typedef struct {
+    uint16_t mode, num;
+    uint8_t  cannum[MAX_RULES];
+    uint32_t fd1[MAX_RULES], fd2[MAX_RULES];
+    uint32_t can1[MAX_RULES * 8], can2[MAX_RULES * 8];
+} frames_t;
+
 typedef struct {
     uint16_t op_mode, iso_mode;
     uint32_t arbitr_br, data_br;
@@ -39,14 +48,7 @@ typedef struct {
     uint16_t map_mode, map_num;
     uint32_t map_fmt1[2][MAX_RULES], map_fmt2[2][MAX_RULES];
     uint8_t  map_data[2][MAX_RULES * 64];
-    uint16_t merge_mode, merge_num;
-    uint8_t  merge_cannum[MAX_RULES];
-    uint32_t merge_fd1[MAX_RULES], merge_fd2[MAX_RULES];
-    uint32_t merge_can1[MAX_RULES * 8], merge_can2[MAX_RULES * 8];
-    uint16_t split_mode, split_num;
-    uint8_t  split_cannum[MAX_RULES];
-    uint32_t split_fd1[MAX_RULES], split_fd2[MAX_RULES];
-    uint32_t split_can1[MAX_RULES * 8], split_can2[MAX_RULES * 8];
+    frames_t merge, split;
 } port_t;
 
 typedef struct {
@@ -354,89 +356,80 @@ int32_t CANFD_GetCANMapRule_Data(uint16_t h, uint8_t ch, uint16_t side, uint16_t
     return rule_data(p, side, start, o_byCANData, 0);
 }
 
-/* Classic formats move eight messages a rule, four rules at a time from the start rule. */
-static int32_t can_format(uint32_t *store1, uint32_t *store2, uint16_t start, uint32_t *f1, uint32_t *f2, int set)
+/* Moves one part of a merge or split rule set in either direction. Classic formats move
+ * eight messages a rule, four rules at a time from the start rule given. */
+static int32_t frames_mode(frames_t *r, uint16_t *mode, uint16_t *num, int set)
+{
+    if (!set) {
+        *mode = r->mode;
+        *num = r->num;
+    } else if (*num > MAX_RULES) {
+        return ERR_PARAM;
+    } else {
+        r->mode = *mode;
+        r->num = *num;
+    }
+    return 0;
+}
+
+static int32_t frames_cannum(frames_t *r, uint8_t *num, int set)
+{
+    if (set)
+        memcpy(r->cannum, num, sizeof(r->cannum));
+    else
+        memcpy(num, r->cannum, sizeof(r->cannum));
+    return 0;
+}
+
+static int32_t frames_fdformat(frames_t *r, uint32_t *f1, uint32_t *f2, int set)
+{
+    if (set) {
+        memcpy(r->fd1, f1, sizeof(r->fd1));
+        memcpy(r->fd2, f2, sizeof(r->fd2));
+    } else {
+        memcpy(f1, r->fd1, sizeof(r->fd1));
+        memcpy(f2, r->fd2, sizeof(r->fd2));
+    }
+    return 0;
+}
+
+static int32_t frames_canformat(frames_t *r, uint16_t start, uint32_t *f1, uint32_t *f2, int set)
 {
     int k;
     if (start >= MAX_RULES)
         return ERR_PARAM;
     for (k = 0; k < 32 && start * 8 + k < MAX_RULES * 8; k++) {
         if (set) {
-            store1[start * 8 + k] = f1[k];
-            store2[start * 8 + k] = f2[k];
+            r->can1[start * 8 + k] = f1[k];
+            r->can2[start * 8 + k] = f2[k];
         } else {
-            f1[k] = store1[start * 8 + k];
-            f2[k] = store2[start * 8 + k];
+            f1[k] = r->can1[start * 8 + k];
+            f2[k] = r->can2[start * 8 + k];
         }
     }
     return 0;
 }
 
-int32_t CANFD_GetCANMergeRule_Mode(uint16_t h, uint8_t ch, uint16_t *o_wMode, uint16_t *o_wRuleNum)
-{
-    UNIT_OR_FAIL(u, h);
-    PORT_OR_FAIL(p, u, ch);
-    *o_wMode = p->merge_mode;
-    *o_wRuleNum = p->merge_num;
-    return 0;
-}
+/* The merge and split entry points: an open unit's port, then one frames_* call. */
+#define FRAMES_CALL(name, params, call) \
+    int32_t name params { UNIT_OR_FAIL(u, h); PORT_OR_FAIL(p, u, ch); return call; }
 
-int32_t CANFD_GetCANMergeRule_CANNum(uint16_t h, uint8_t ch, uint8_t *o_byCANNum)
-{
-    UNIT_OR_FAIL(u, h);
-    PORT_OR_FAIL(p, u, ch);
-    memcpy(o_byCANNum, p->merge_cannum, sizeof(p->merge_cannum));
-    return 0;
-}
-
-int32_t CANFD_GetCANMergeRule_CANFDFormat(uint16_t h, uint8_t ch, uint32_t *o_dwFormat1, uint32_t *o_dwFormat2)
-{
-    UNIT_OR_FAIL(u, h);
-    PORT_OR_FAIL(p, u, ch);
-    memcpy(o_dwFormat1, p->merge_fd1, sizeof(p->merge_fd1));
-    memcpy(o_dwFormat2, p->merge_fd2, sizeof(p->merge_fd2));
-    return 0;
-}
-
-int32_t CANFD_GetCANMergeRule_CANFormat(uint16_t h, uint8_t ch, uint16_t start, uint32_t *o_dwFormat1, uint32_t *o_dwFormat2)
-{
-    UNIT_OR_FAIL(u, h);
-    PORT_OR_FAIL(p, u, ch);
-    return can_format(p->merge_can1, p->merge_can2, start, o_dwFormat1, o_dwFormat2, 0);
-}
-
-int32_t CANFD_GetCANSplitRule_Mode(uint16_t h, uint8_t ch, uint16_t *o_wMode, uint16_t *o_wRuleNum)
-{
-    UNIT_OR_FAIL(u, h);
-    PORT_OR_FAIL(p, u, ch);
-    *o_wMode = p->split_mode;
-    *o_wRuleNum = p->split_num;
-    return 0;
-}
-
-int32_t CANFD_GetCANSplitRule_CANNum(uint16_t h, uint8_t ch, uint8_t *o_byCANNum)
-{
-    UNIT_OR_FAIL(u, h);
-    PORT_OR_FAIL(p, u, ch);
-    memcpy(o_byCANNum, p->split_cannum, sizeof(p->split_cannum));
-    return 0;
-}
-
-int32_t CANFD_GetCANSplitRule_CANFDFormat(uint16_t h, uint8_t ch, uint32_t *o_dwFormat1, uint32_t *o_dwFormat2)
-{
-    UNIT_OR_FAIL(u, h);
-    PORT_OR_FAIL(p, u, ch);
-    memcpy(o_dwFormat1, p->split_fd1, sizeof(p->split_fd1));
-    memcpy(o_dwFormat2, p->split_fd2, sizeof(p->split_fd2));
-    return 0;
-}
-
-int32_t CANFD_GetCANSplitRule_CANFormat(uint16_t h, uint8_t ch, uint16_t start, uint32_t *o_dwFormat1, uint32_t *o_dwFormat2)
-{
-    UNIT_OR_FAIL(u, h);
-    PORT_OR_FAIL(p, u, ch);
-    return can_format(p->split_can1, p->split_can2, start, o_dwFormat1, o_dwFormat2, 0);
-}
+FRAMES_CALL(CANFD_GetCANMergeRule_Mode, (uint16_t h, uint8_t ch, uint16_t *o_wMode, uint16_t *o_wRuleNum), frames_mode(&p->merge, o_wMode, o_wRuleNum, 0))
+FRAMES_CALL(CANFD_GetCANMergeRule_CANNum, (uint16_t h, uint8_t ch, uint8_t *o_byCANNum), frames_cannum(&p->merge, o_byCANNum, 0))
+FRAMES_CALL(CANFD_GetCANMergeRule_CANFDFormat, (uint16_t h, uint8_t ch, uint32_t *o_dwFormat1, uint32_t *o_dwFormat2), frames_fdformat(&p->merge, o_dwFormat1, o_dwFormat2, 0))
+FRAMES_CALL(CANFD_GetCANMergeRule_CANFormat, (uint16_t h, uint8_t ch, uint16_t start, uint32_t *o_dwFormat1, uint32_t *o_dwFormat2), frames_canformat(&p->merge, start, o_dwFormat1, o_dwFormat2, 0))
+FRAMES_CALL(CANFD_GetCANSplitRule_Mode, (uint16_t h, uint8_t ch, uint16_t *o_wMode, uint16_t *o_wRuleNum), frames_mode(&p->split, o_wMode, o_wRuleNum, 0))
+FRAMES_CALL(CANFD_GetCANSplitRule_CANNum, (uint16_t h, uint8_t ch, uint8_t *o_byCANNum), frames_cannum(&p->split, o_byCANNum, 0))
+FRAMES_CALL(CANFD_GetCANSplitRule_CANFDFormat, (uint16_t h, uint8_t ch, uint32_t *o_dwFormat1, uint32_t *o_dwFormat2), frames_fdformat(&p->split, o_dwFormat1, o_dwFormat2, 0))
+FRAMES_CALL(CANFD_GetCANSplitRule_CANFormat, (uint16_t h, uint8_t ch, uint16_t start, uint32_t *o_dwFormat1, uint32_t *o_dwFormat2), frames_canformat(&p->split, start, o_dwFormat1, o_dwFormat2, 0))
+FRAMES_CALL(CANFD_SetCANMergeRule_Mode, (uint16_t h, uint8_t ch, uint16_t i_wMode, uint16_t i_wRuleNum), frames_mode(&p->merge, &i_wMode, &i_wRuleNum, 1))
+FRAMES_CALL(CANFD_SetCANMergeRule_CANNum, (uint16_t h, uint8_t ch, uint8_t *i_byCANNum), frames_cannum(&p->merge, i_byCANNum, 1))
+FRAMES_CALL(CANFD_SetCANMergeRule_CANFDFormat, (uint16_t h, uint8_t ch, uint32_t *i_dwFormat1, uint32_t *i_dwFormat2), frames_fdformat(&p->merge, i_dwFormat1, i_dwFormat2, 1))
+FRAMES_CALL(CANFD_SetCANMergeRule_CANFormat, (uint16_t h, uint8_t ch, uint16_t start, uint32_t *i_dwFormat1, uint32_t *i_dwFormat2), frames_canformat(&p->merge, start, i_dwFormat1, i_dwFormat2, 1))
+FRAMES_CALL(CANFD_SetCANSplitRule_Mode, (uint16_t h, uint8_t ch, uint16_t i_wMode, uint16_t i_wRuleNum), frames_mode(&p->split, &i_wMode, &i_wRuleNum, 1))
+FRAMES_CALL(CANFD_SetCANSplitRule_CANNum, (uint16_t h, uint8_t ch, uint8_t *i_byCANNum), frames_cannum(&p->split, i_byCANNum, 1))
+FRAMES_CALL(CANFD_SetCANSplitRule_CANFDFormat, (uint16_t h, uint8_t ch, uint32_t *i_dwFormat1, uint32_t *i_dwFormat2), frames_fdformat(&p->split, i_dwFormat1, i_dwFormat2, 1))
+FRAMES_CALL(CANFD_SetCANSplitRule_CANFormat, (uint16_t h, uint8_t ch, uint16_t start, uint32_t *i_dwFormat1, uint32_t *i_dwFormat2), frames_canformat(&p->split, start, i_dwFormat1, i_dwFormat2, 1))
 
 int32_t CANFD_SetSN(uint16_t h, uint32_t i_dwSN)
 {
@@ -560,76 +553,6 @@ int32_t CANFD_SetCANMapRule_Data(uint16_t h, uint8_t ch, uint16_t side, uint16_t
     UNIT_OR_FAIL(u, h);
     PORT_OR_FAIL(p, u, ch);
     return rule_data(p, side, start, i_byCANData, 1);
-}
-
-int32_t CANFD_SetCANMergeRule_Mode(uint16_t h, uint8_t ch, uint16_t i_wMode, uint16_t i_wRuleNum)
-{
-    UNIT_OR_FAIL(u, h);
-    PORT_OR_FAIL(p, u, ch);
-    if (i_wRuleNum > MAX_RULES)
-        return ERR_PARAM;
-    p->merge_mode = i_wMode;
-    p->merge_num = i_wRuleNum;
-    return 0;
-}
-
-int32_t CANFD_SetCANMergeRule_CANNum(uint16_t h, uint8_t ch, uint8_t *i_byCANNum)
-{
-    UNIT_OR_FAIL(u, h);
-    PORT_OR_FAIL(p, u, ch);
-    memcpy(p->merge_cannum, i_byCANNum, sizeof(p->merge_cannum));
-    return 0;
-}
-
-int32_t CANFD_SetCANMergeRule_CANFDFormat(uint16_t h, uint8_t ch, uint32_t *i_dwFormat1, uint32_t *i_dwFormat2)
-{
-    UNIT_OR_FAIL(u, h);
-    PORT_OR_FAIL(p, u, ch);
-    memcpy(p->merge_fd1, i_dwFormat1, sizeof(p->merge_fd1));
-    memcpy(p->merge_fd2, i_dwFormat2, sizeof(p->merge_fd2));
-    return 0;
-}
-
-int32_t CANFD_SetCANMergeRule_CANFormat(uint16_t h, uint8_t ch, uint16_t start, uint32_t *i_dwFormat1, uint32_t *i_dwFormat2)
-{
-    UNIT_OR_FAIL(u, h);
-    PORT_OR_FAIL(p, u, ch);
-    return can_format(p->merge_can1, p->merge_can2, start, i_dwFormat1, i_dwFormat2, 1);
-}
-
-int32_t CANFD_SetCANSplitRule_Mode(uint16_t h, uint8_t ch, uint16_t i_wMode, uint16_t i_wRuleNum)
-{
-    UNIT_OR_FAIL(u, h);
-    PORT_OR_FAIL(p, u, ch);
-    if (i_wRuleNum > MAX_RULES)
-        return ERR_PARAM;
-    p->split_mode = i_wMode;
-    p->split_num = i_wRuleNum;
-    return 0;
-}
-
-int32_t CANFD_SetCANSplitRule_CANNum(uint16_t h, uint8_t ch, uint8_t *i_byCANNum)
-{
-    UNIT_OR_FAIL(u, h);
-    PORT_OR_FAIL(p, u, ch);
-    memcpy(p->split_cannum, i_byCANNum, sizeof(p->split_cannum));
-    return 0;
-}
-
-int32_t CANFD_SetCANSplitRule_CANFDFormat(uint16_t h, uint8_t ch, uint32_t *i_dwFormat1, uint32_t *i_dwFormat2)
-{
-    UNIT_OR_FAIL(u, h);
-    PORT_OR_FAIL(p, u, ch);
-    memcpy(p->split_fd1, i_dwFormat1, sizeof(p->split_fd1));
-    memcpy(p->split_fd2, i_dwFormat2, sizeof(p->split_fd2));
-    return 0;
-}
-
-int32_t CANFD_SetCANSplitRule_CANFormat(uint16_t h, uint8_t ch, uint16_t start, uint32_t *i_dwFormat1, uint32_t *i_dwFormat2)
-{
-    UNIT_OR_FAIL(u, h);
-    PORT_OR_FAIL(p, u, ch);
-    return can_format(p->split_can1, p->split_can2, start, i_dwFormat1, i_dwFormat2, 1);
 }
 
 int32_t CANFD_ResetModule(uint16_t h)
