@@ -146,7 +146,7 @@ static unit_t *open_unit(uint16_t handle)
 #define PORT_OR_FAIL(p, u, ch)  port_t *p; if ((ch) != 1 && (ch) != 2) return ERR_PORT; p = &(u)->port[(ch) - 1]
 #define SIDE_OK(side)           ((side) == 0 || (side) == 1)
 
-uint32_t CANFD_GetDllVersion(void) { return 0x0100; }
+uint32_t CANFD_GetDllVersion(void) { return 0; }
 
 int32_t CANFD_ScanDevice(void)
 {

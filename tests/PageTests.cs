@@ -271,6 +271,7 @@ namespace I7532FD.Tests
         {
             Ui.Run("20E:F1", ui =>
             {
+                Unit.Preset(0xF1);
                 ui.Click("btnGetDeviceConfig");
                 ui.Tab(4);
                 ui.Then(f =>
@@ -293,7 +294,10 @@ namespace I7532FD.Tests
                 });
                 ui.Click("btnCANAdd_Merge");
                 DataTable rules = ui.Main.dt_CANMergeRule;
-                Assert.Equal(new[] { "100", "12", "2" }, new[] { Cell(rules, 0, "ID(hex)"), Cell(rules, 0, "DL"), Cell(rules, 0, "CANMsgNum") });
+                Assert.Equal(new[] { "300", "100", "12", "2" }, new[] { Cell(rules, 0, "ID(hex)"), Cell(rules, 1, "ID(hex)"), Cell(rules, 1, "DL"), Cell(rules, 1, "CANMsgNum") });
+                Ui.Select(ui.Main, "dgvCANRule_Merge", 0);
+                ui.Click("btnDown_Merge");
+                Assert.Equal(new[] { "0", "100", "1", "300" }, new[] { Cell(ui.Main.dt_CANMergeRule, 0, "No"), Cell(ui.Main.dt_CANMergeRule, 0, "ID(hex)"), Cell(ui.Main.dt_CANMergeRule, 1, "No"), Cell(ui.Main.dt_CANMergeRule, 1, "ID(hex)") });
 
                 Ui.Select(ui.Main, "dgvCANRule_Merge", 0);
                 ui.Then(f =>
@@ -307,14 +311,14 @@ namespace I7532FD.Tests
                 ui.Click("btnCANConfirm_Merge");
                 Assert.Equal("Set CAN1 merging rules successfully.", Ui.LastOf(ui.Messages));
                 CANRule_Merge rule = ui.Main.CAN1Param.CANRule.arrMerge[0];
-                Assert.Equal(new object[] { 1, 0x101u, 2, 2, 0x11u }, new object[] { (int)ui.Main.CAN1Param.CANRule.Merge_Number, rule.CANFDMsg_t.id, (int)rule.CANMsgNum, (int)rule.CANMsg_t[0].size, rule.CANMsg_t[1].id });
+                Assert.Equal(new object[] { 2, 0x101u, 2, 2, 0x11u }, new object[] { (int)ui.Main.CAN1Param.CANRule.Merge_Number, rule.CANFDMsg_t.id, (int)rule.CANMsgNum, (int)rule.CANMsg_t[0].size, rule.CANMsg_t[1].id });
 
                 ConfigDevice(ui);
-                Assert.Contains("merge 1 1 2,0,", Unit.Snapshot(0xF1));
+                Assert.Contains("merge 1 2 2,2,0,", Unit.Snapshot(0xF1));
                 ui.Tab(4);
                 Ui.Select(ui.Main, "dgvCANRule_Merge", 0);
                 ui.Click("btnCANDelete_Merge");
-                Assert.Empty(ui.Main.dt_CANMergeRule.Rows);
+                Assert.Equal("300", Cell(ui.Main.dt_CANMergeRule, 0, "ID(hex)"));
             });
         }
 
