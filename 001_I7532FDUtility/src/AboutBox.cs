@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using System.Windows.Forms;
 
 namespace I_7532_FD_Utility
@@ -16,11 +15,15 @@ namespace I_7532_FD_Utility
         public AboutBox()
         {
             InitializeComponent();
-            object[] attributes = Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyProductAttribute), false);
-            string product = (attributes.Length == 0) ? "" : ((AssemblyProductAttribute)attributes[0]).Product;
-            this.Text = string.Format("About {0}", product);
-            this.lblProduct.Text = product;
-            this.lblVersion.Text = string.Format("Version {0}", Assembly.GetExecutingAssembly().GetName().Version);
+        }
+
+        // The product and version are the ones MainForm shows in its title.
+        private void AboutBox_Load(object sender, EventArgs e)
+        {
+            MainForm owner = (MainForm)this.Owner;
+            this.Text = string.Format("About {0}", owner.AssemblyProduct);
+            this.lblProduct.Text = owner.AssemblyProduct;
+            this.lblVersion.Text = string.Format("Version {0}", owner.AssemblyVersion);
         }
 
         #region Windows Form Designer generated code
@@ -73,6 +76,7 @@ namespace I_7532_FD_Utility
             this.Name = "AboutBox";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Load += new System.EventHandler(this.AboutBox_Load);
             this.ResumeLayout(false);
         }
         #endregion

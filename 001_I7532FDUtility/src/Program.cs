@@ -11,7 +11,6 @@ namespace I_7532_FD_Utility
         [STAThread]
         static void Main()
         {
-            Application.EnableVisualStyles();
             Application.Run(new MainForm());
         }
     }
