@@ -108,7 +108,7 @@ namespace I7532FD.Tests
                 }
                 DataTable std = (DataTable)ui.Get<DataGridView>("dgvSTDCANID").DataSource;
                 Assert.Equal(new object[] { "010", "100", "300" }, new object[] { Cell(std, 0, "From CAN ID(hex)"), Cell(std, 1, "From CAN ID(hex)"), Cell(std, 2, "From CAN ID(hex)") });
-                Ui.Select(ui.Main, "dgvSTDCANID", 1);
+                // Delete, without clicking the grid, takes the range just added.
                 ui.Click("btnDelSTDID");
                 ui.Get<TabControl>("tabctlCANIDlist").SelectedIndex = 1;
                 ui.Set("txtStartEXTID", "00001000");
@@ -141,6 +141,7 @@ namespace I7532FD.Tests
                 ui.Click("btnGetDeviceConfig");
                 ui.Tab(2);
                 TextBox start = ui.Get<TextBox>("txtStartSTDID"), end = ui.Get<TextBox>("txtEndSTDID");
+                Assert.True(Ui.Drops(ui.Main, "txtStartSTDID", ','));
                 ui.Set("txtStartSTDID", "800");
                 Ui.Raise(start, "OnLeave", EventArgs.Empty);
                 Assert.Equal("7FF", start.Text);
@@ -184,6 +185,7 @@ namespace I7532FD.Tests
                 ui.Then(f =>
                 {
                     Assert.Equal("005", Ui.Get<TextBox>(f, "txtSrcCANID").Text);
+                    Assert.True(Ui.Drops(f, "txtSrcCANID", ','));
                     Ui.Set(f, "txtDestCANID", "9");
                     Ui.Click(f, "btnCANMapConfirm");
                 });
@@ -195,7 +197,7 @@ namespace I7532FD.Tests
                 ui.Click("btnDown_Map");
                 rules = ui.Main.dt_CANMapRule;
                 Assert.Equal(new[] { "0", "7 > 8", "1", "5 > 9" }, new[] { Cell(rules, 0, "No"), Cell(rules, 0, "ID(hex)"), Cell(rules, 1, "No"), Cell(rules, 1, "ID(hex)") });
-                Ui.Select(ui.Main, "dgvCANRule_Map", 1);
+                // Up right after Down, without clicking the grid, moves the same rule back.
                 ui.Click("btnUp_Map");
                 Assert.Equal("5 > 9", Cell(ui.Main.dt_CANMapRule, 0, "ID(hex)"));
                 Ui.Select(ui.Main, "dgvCANRule_Map", 1);
@@ -260,6 +262,7 @@ namespace I7532FD.Tests
         {
             ui.Then(f =>
             {
+                Assert.True(Ui.Drops(f, "txtCAN_ID", ','));
                 Ui.Set(f, "txtCAN_ID", id);
                 Ui.Pick(f, "cboCAN_DL", dl);
                 Ui.Click(f, "btnConfirm");
@@ -276,6 +279,7 @@ namespace I7532FD.Tests
                 ui.Tab(4);
                 ui.Then(f =>
                 {
+                    Assert.True(Ui.Drops(f, "txtCANFD_ID", ','));
                     Ui.Set(f, "txtCANFD_ID", "100");
                     Ui.Pick(f, "cboCANFD_DL", 9);
                     Ui.Click(f, "btnCANAdd");
@@ -296,6 +300,8 @@ namespace I7532FD.Tests
                 DataTable rules = ui.Main.dt_CANMergeRule;
                 Assert.Equal(new[] { "300", "100", "12", "2" }, new[] { Cell(rules, 0, "ID(hex)"), Cell(rules, 1, "ID(hex)"), Cell(rules, 1, "DL"), Cell(rules, 1, "CANMsgNum") });
                 Ui.Select(ui.Main, "dgvCANRule_Merge", 0);
+                ui.Click("btnDown_Merge");
+                ui.Click("btnUp_Merge");
                 ui.Click("btnDown_Merge");
                 Assert.Equal(new[] { "0", "100", "1", "300" }, new[] { Cell(ui.Main.dt_CANMergeRule, 0, "No"), Cell(ui.Main.dt_CANMergeRule, 0, "ID(hex)"), Cell(ui.Main.dt_CANMergeRule, 1, "No"), Cell(ui.Main.dt_CANMergeRule, 1, "ID(hex)") });
 
@@ -336,6 +342,9 @@ namespace I7532FD.Tests
                     Ui.Click(f, "btnCANAdd");
                     Ui.Click(f, "btnCANAdd");
                     Assert.Equal(2, Ui.Get<DataGridView>(f, "dgvCANMsg").Rows.Count);
+                    Ui.Set(f, "txtCANFD_StuffByte", "");
+                    Ui.Click(f, "btnConfirm");
+                    Ui.Set(f, "txtCANFD_StuffByte", "FF");
                     Ui.Click(f, "btnConfirm");
                     Ui.Click(f, "btnCancel");
                 });
@@ -349,7 +358,8 @@ namespace I7532FD.Tests
                 });
                 ui.Click("btnCANAdd_Merge");
                 Assert.Equal(new[] { "Setting error, duplicate CAN frame setting.",
-                                     "Setting error, the sum of all CANMsg DL (16) must less or equal to CANFD DL (8)." }, ui.Messages.GetRange(ui.Messages.Count - 2, 2));
+                                     "Setting error, stuff byte must be a hex value from 00 to FF.",
+                                     "Setting error, the sum of all CANMsg DL (16) must less or equal to CANFD DL (8)." }, ui.Messages.GetRange(ui.Messages.Count - 3, 3));
                 Assert.Empty(ui.Main.dt_CANMergeRule.Rows);
             });
         }
@@ -364,6 +374,7 @@ namespace I7532FD.Tests
                 ui.Pick("cboCANPort_Split", 1);
                 ui.Then(f =>
                 {
+                    Assert.True(Ui.Drops(f, "txtCANFD_ID", ','));
                     Ui.Set(f, "txtCANFD_ID", "200");
                     Ui.Pick(f, "cboCANFD_DL", 10);
                     Ui.Click(f, "btnCANAdd");
@@ -382,6 +393,8 @@ namespace I7532FD.Tests
                 CanMessage(ui, "30", 1);
                 ui.Click("btnCANAdd_Split");
                 Ui.Select(ui.Main, "dgvCANRule_Split", 1);
+                ui.Click("btnUp_Split");
+                ui.Click("btnDown_Split");
                 ui.Click("btnUp_Split");
                 DataTable rules = ui.Main.dt_CANSplitRule;
                 Assert.Equal(new[] { "300", "200", "16", "2" }, new[] { Cell(rules, 0, "ID(hex)"), Cell(rules, 1, "ID(hex)"), Cell(rules, 1, "DL"), Cell(rules, 1, "CANMsgNum") });

@@ -140,6 +140,14 @@ namespace I7532FD.Tests
             control.GetType().GetMethod(onEvent, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(control, new object[] { e });
         }
 
+        /// <summary>Types a key into a box as the keyboard would; true when the box's key filter drops it.</summary>
+        public static bool Drops(object form, string box, char key)
+        {
+            KeyPressEventArgs e = new KeyPressEventArgs(key);
+            Raise(Get<Control>(form, box), "OnKeyPress", e);
+            return e.Handled;
+        }
+
         public static void Select(object form, string grid, int row)
         {
             DataGridView g = Get<DataGridView>(form, grid);

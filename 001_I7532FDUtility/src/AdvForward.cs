@@ -687,22 +687,23 @@ namespace I_7532_FD_Utility
 		}
 
 		/// <summary>
-		/// The fields are written one by one. If a stuff byte fails to parse (empty text, or a
-		/// stray comma), the fields already assigned keep their new values and the dialog stays
-		/// open. size is always derived from dlc through Global.CANFD_DLC2DBN, so the two never
-		/// disagree.
+		/// Both stuff bytes are parsed before any field is written, so if one fails to parse
+		/// (empty text) nothing changes and the dialog stays open. size is always derived from dlc
+		/// through Global.CANFD_DLC2DBN, so the two never disagree.
 		/// </summary>
 		private void btnCANForwardConfirm_Click(object sender, System.EventArgs e)
 		{
 			try
 			{
+				byte stuffbyte1 = Convert.ToByte(txtRxCAN1_StuffByte.Text, 16);
+				byte stuffbyte2 = Convert.ToByte(txtRxCAN2_StuffByte.Text, 16);
 				#region Advanced CAN FD setting
 				((MainForm)Owner).CAN1Param.CANRule.Forward.RxCANTo    = (byte)(cboRxCANTo1.SelectedIndex & 0x1);
 				((MainForm)Owner).CAN1Param.CANRule.Forward.RxCANFDTo  = (byte)(cboRxCANFDTo1.SelectedIndex & 0x1);
 		
 				((MainForm)Owner).CAN1Param.CANRule.Forward.dlc        = (byte)(cboRxCAN1_DLC.SelectedIndex & 0xF);
 				((MainForm)Owner).CAN1Param.CANRule.Forward.size       = Global.CANFD_DLC2DBN[((MainForm)Owner).CAN1Param.CANRule.Forward.dlc];
-				((MainForm)Owner).CAN1Param.CANRule.Forward.stuffbyte   = (byte)Convert.ToByte(txtRxCAN1_StuffByte.Text, 16);
+				((MainForm)Owner).CAN1Param.CANRule.Forward.stuffbyte   = stuffbyte1;
 				if (chkRxCAN1_BRS.Checked == false)
 				{
 					((MainForm)Owner).CAN1Param.CANRule.Forward.brs     = 0;
@@ -725,7 +726,7 @@ namespace I_7532_FD_Utility
 
 				((MainForm)Owner).CAN2Param.CANRule.Forward.dlc        = (byte)(cboRxCAN2_DLC.SelectedIndex & 0xF);
 				((MainForm)Owner).CAN2Param.CANRule.Forward.size       = Global.CANFD_DLC2DBN[((MainForm)Owner).CAN2Param.CANRule.Forward.dlc];
-				((MainForm)Owner).CAN2Param.CANRule.Forward.stuffbyte  = (byte)Convert.ToByte(txtRxCAN2_StuffByte.Text, 16);
+				((MainForm)Owner).CAN2Param.CANRule.Forward.stuffbyte  = stuffbyte2;
 				if (chkRxCAN2_BRS.Checked == false)
 				{
 					((MainForm)Owner).CAN2Param.CANRule.Forward.brs    = 0;
@@ -768,8 +769,6 @@ namespace I_7532_FD_Utility
 			if(k != 8)
 			{
 				if((k>='a' && k<='f')||(k>='A' && k<='F')||(k>='0' && k<='9'))
-					e.Handled = false;
-				else if(k==',')
 					e.Handled = false;
 				else
 					e.Handled = true;

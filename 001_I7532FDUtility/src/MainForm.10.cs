@@ -578,8 +578,9 @@ namespace I_7532_FD_Utility
                     }
                     else
                     {
-                        // A failed read marks the device closed so the next tick opens it again.
-                        // The handle is not closed here.
+                        // A failed read closes the device so the next tick opens it again.
+                        if (SelectedDeviceOpen)
+                            I7532FD.CANFD_CloseDevice(CANFD_DEVID);
                         SelectedDeviceOpen = false;
                     }
 
@@ -633,6 +634,8 @@ namespace I_7532_FD_Utility
                     }
                     else
                     {
+                        if (SelectedDeviceOpen)
+                            I7532FD.CANFD_CloseDevice(CANFD_DEVID);
                         SelectedDeviceOpen = false;
                     }
 
@@ -649,10 +652,10 @@ namespace I_7532_FD_Utility
                     MessageBox.Show(ex.Message, "Error",
                                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                     tmrCANStatus.Enabled = false;
-                    // After an exception the device is only marked closed. The handle is not
-                    // closed and polling stays off.
+                    // After an exception the device is closed and polling stays off.
                     if (SelectedDeviceOpen)
                     {
+                        I7532FD.CANFD_CloseDevice(CANFD_DEVID);
                         SelectedDeviceOpen = false;
                     }
                 }

@@ -210,6 +210,10 @@ namespace I_7532_FD_Utility
 
             g.DrawRectangle(p, tab.GetTabRect(e.Index));
             g.DrawString(tab.TabPages[e.Index].Text, f, brush, tab.GetTabRect(e.Index), sf);
+            p.Dispose();
+            f.Dispose();
+            brush.Dispose();
+            sf.Dispose();
         }
 
 		private void btnForwardSetting_Click(object sender, EventArgs e)

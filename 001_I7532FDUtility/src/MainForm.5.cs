@@ -377,7 +377,7 @@ namespace I_7532_FD_Utility
             txtStartSTDID.SelectionStart = txtStartSTDID.Text.Length;
         }
         /// <summary>
-        /// Accepts hex digits of either case, ',' and backspace, and drops every other key.
+        /// Accepts hex digits of either case and backspace, and drops every other key.
         /// </summary>
         private void txtStartSTDID_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -392,9 +392,6 @@ namespace I_7532_FD_Utility
                 return;
 
             if ((c >= 'A') && (c <= 'F'))	//A~F
-                return;
-
-            if (c == ',')
                 return;
 
             e.Handled = true;
@@ -593,9 +590,9 @@ namespace I_7532_FD_Utility
             if (dt_CANFilter_STDDGV.Rows.Count > 0)
             {
                 if (selectedIndex < dt_CANFilter_STDDGV.Rows.Count)
-                    dgvSTDCANID.Rows[selectedIndex].Cells[0].Selected = true;
+                    dgvSTDCANID.CurrentCell = dgvSTDCANID.Rows[selectedIndex].Cells[0];
                 else
-                    dgvSTDCANID.Rows[dt_CANFilter_STDDGV.Rows.Count - 1].Cells[0].Selected = true;
+                    dgvSTDCANID.CurrentCell = dgvSTDCANID.Rows[dt_CANFilter_STDDGV.Rows.Count - 1].Cells[0];
             }
         }
         private void btnDelEXTID_Click(object sender, EventArgs e)
@@ -628,9 +625,9 @@ namespace I_7532_FD_Utility
             if (dt_CANFilter_EXTDGV.Rows.Count > 0)
             {
                 if (selectedIndex < dt_CANFilter_EXTDGV.Rows.Count)
-                    dgvEXTCANID.Rows[selectedIndex].Cells[0].Selected = true;
+                    dgvEXTCANID.CurrentCell = dgvEXTCANID.Rows[selectedIndex].Cells[0];
                 else
-                    dgvEXTCANID.Rows[dt_CANFilter_EXTDGV.Rows.Count - 1].Cells[0].Selected = true;
+                    dgvEXTCANID.CurrentCell = dgvEXTCANID.Rows[dt_CANFilter_EXTDGV.Rows.Count - 1].Cells[0];
             }
         }
         #endregion
@@ -700,7 +697,7 @@ namespace I_7532_FD_Utility
                 }
                 // j is either the existing duplicate's row or the position of the newly inserted
                 // row.
-                dgvSTDCANID.Rows[j].Cells[0].Selected = true;
+                dgvSTDCANID.CurrentCell = dgvSTDCANID.Rows[j].Cells[0];
             }
             else
             {
@@ -765,7 +762,7 @@ namespace I_7532_FD_Utility
                     dv_CANFilter_EXTDGV.Table.Columns["To CAN ID(dec)"].ColumnMapping = MappingType.Hidden;
                     dgvEXTCANID.DataSource = dv_CANFilter_EXTDGV.ToTable();
                 }
-                dgvEXTCANID.Rows[j].Cells[0].Selected = true;
+                dgvEXTCANID.CurrentCell = dgvEXTCANID.Rows[j].Cells[0];
             }
             else
             {

@@ -339,7 +339,7 @@ namespace I_7532_FD_Utility
 					dv.Table.Columns["DestMsg_s2"].ColumnMapping = MappingType.Hidden;
 					dgvCANRule_Map.DataSource = dv.ToTable();
 					// Selects the last row, where an added rule is expected to appear.
-					dgvCANRule_Map.Rows[dgvCANRule_Map.Rows.Count-1].Cells[0].Selected = true;
+					dgvCANRule_Map.CurrentCell = dgvCANRule_Map.Rows[dgvCANRule_Map.Rows.Count-1].Cells[0];
 				}
 			}
 			else {
@@ -371,7 +371,7 @@ namespace I_7532_FD_Utility
 						dv.Table.Columns["DestMsg_s1"].ColumnMapping = MappingType.Hidden;
 						dv.Table.Columns["DestMsg_s2"].ColumnMapping = MappingType.Hidden;
 						dgvCANRule_Map.DataSource = dv.ToTable();
-						dgvCANRule_Map.Rows[CANRule_SelRowIndex].Cells[0].Selected = true;
+						dgvCANRule_Map.CurrentCell = dgvCANRule_Map.Rows[CANRule_SelRowIndex].Cells[0];
 					}
 				}
 			}
@@ -409,10 +409,10 @@ namespace I_7532_FD_Utility
 					// Deleting index 4 of 5 rows selects index 3. An empty table selects nothing.
 					if (dt_CANMapRule.Rows.Count > 0) {
 						if (_selectedRow < dt_CANMapRule.Rows.Count) {
-							dgvCANRule_Map.Rows[_selectedRow].Cells[0].Selected = true;
+							dgvCANRule_Map.CurrentCell = dgvCANRule_Map.Rows[_selectedRow].Cells[0];
 						}
 						else {
-							dgvCANRule_Map.Rows[dt_CANMapRule.Rows.Count-1].Cells[0].Selected = true;
+							dgvCANRule_Map.CurrentCell = dgvCANRule_Map.Rows[dt_CANMapRule.Rows.Count-1].Cells[0];
 						}
 					}
 				}
@@ -537,7 +537,7 @@ namespace I_7532_FD_Utility
 					dv.Table.Columns["DestMsg_s2"].ColumnMapping = MappingType.Hidden;
 					dgvCANRule_Map.DataSource = dv.ToTable();
 					// The selection follows the moved rule to its new index.
-					dgvCANRule_Map.Rows[_upRow].Cells[0].Selected = true;
+					dgvCANRule_Map.CurrentCell = dgvCANRule_Map.Rows[_upRow].Cells[0];
 				}
 			}
 		}

@@ -181,7 +181,7 @@ namespace I_7532_FD_Utility
 
                     // Selection follows the moved rule to its new row, so pressing the button
                     // again keeps moving the same rule.
-                    dgvCANRule_Merge.Rows[index_next].Cells[0].Selected = true;
+                    dgvCANRule_Merge.CurrentCell = dgvCANRule_Merge.Rows[index_next].Cells[0];
                 }
             } 
         }
@@ -258,7 +258,7 @@ namespace I_7532_FD_Utility
                     dgvCANRule_Merge.DataSource = myDataView.ToTable();
 
                     // Selection follows the moved rule to its new row.
-                    dgvCANRule_Merge.Rows[index_next].Cells[0].Selected = true;
+                    dgvCANRule_Merge.CurrentCell = dgvCANRule_Merge.Rows[index_next].Cells[0];
                 }
             } 
         }

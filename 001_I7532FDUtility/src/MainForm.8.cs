@@ -59,7 +59,7 @@ namespace I_7532_FD_Utility
                 dgvCANRule_Split.DataSource = (object)dView_Split.ToTable();
 
                 // select the last (newly added) rule
-                dgvCANRule_Split.Rows[dgvCANRule_Split.Rows.Count - 1].Cells[0].Selected = true;             
+                dgvCANRule_Split.CurrentCell = dgvCANRule_Split.Rows[dgvCANRule_Split.Rows.Count - 1].Cells[0];             
             }
             else
                 MessageBox.Show(string.Format("Maximum support {0} CAN splitting rules", 32), "Info.", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -111,7 +111,7 @@ namespace I_7532_FD_Utility
                     dgvCANRule_Split.DataSource = (object)dView_Split.ToTable();
 
                     /* keep the selection status after modifying the splitting rule */
-                    dgvCANRule_Split.Rows[CANRule_SelRowIndex].Cells[0].Selected = true;             
+                    dgvCANRule_Split.CurrentCell = dgvCANRule_Split.Rows[CANRule_SelRowIndex].Cells[0];             
                 }
             }
         }
@@ -172,9 +172,9 @@ namespace I_7532_FD_Utility
                         // If the last row was deleted, RowIndex now equals Count, so the new last
                         // row is selected instead. For example, deleting row 2 of 3 selects row 1.
                         if (RowIndex < dt_CANSplitRule.Rows.Count) // keep the selection on the same row index
-                            dgvCANRule_Split.Rows[RowIndex].Cells[0].Selected = true;
+                            dgvCANRule_Split.CurrentCell = dgvCANRule_Split.Rows[RowIndex].Cells[0];
                         else
-                            dgvCANRule_Split.Rows[dt_CANSplitRule.Rows.Count - 1].Cells[0].Selected = true; // else select last
+                            dgvCANRule_Split.CurrentCell = dgvCANRule_Split.Rows[dt_CANSplitRule.Rows.Count - 1].Cells[0]; // else select last
                     }
                 }
             }
@@ -355,7 +355,7 @@ namespace I_7532_FD_Utility
                     dgvCANRule_Split.DataSource = (object)dView_Split.ToTable();
 
                     /* keep the selection status after moving the splitting rule up */
-                    dgvCANRule_Split.Rows[RowIndex_Up].Cells[0].Selected = true;                // keep the selection status after moving up
+                    dgvCANRule_Split.CurrentCell = dgvCANRule_Split.Rows[RowIndex_Up].Cells[0];                // keep the selection status after moving up
                 }
             }
         }
@@ -432,7 +432,7 @@ namespace I_7532_FD_Utility
                     dgvCANRule_Split.DataSource = (object)dView_Split.ToTable();
 
                     /* keep the selection status after moving the splitting rule down */
-                    dgvCANRule_Split.Rows[RowIndex_Down].Cells[0].Selected = true;              // Keep the selection status after moving down
+                    dgvCANRule_Split.CurrentCell = dgvCANRule_Split.Rows[RowIndex_Down].Cells[0];              // Keep the selection status after moving down
                 }
             }
         }

@@ -80,7 +80,7 @@ namespace I_7532_FD_Utility
                     // confirm reads from.
                     dgvCANRule_Map.DataSource = dv.ToTable();
                     // Selection follows the moved rule to its new row.
-                    dgvCANRule_Map.Rows[iEndIndex].Cells[0].Selected = true;
+                    dgvCANRule_Map.CurrentCell = dgvCANRule_Map.Rows[iEndIndex].Cells[0];
                 }
             }
         }
@@ -391,7 +391,7 @@ namespace I_7532_FD_Utility
                     
                     // The last row is selected, on the basis that an added rule ends up at the end
                     // of the table.
-                    dgvCANRule_Merge.Rows[dgvCANRule_Merge.Rows.Count - 1].Cells[0].Selected = true;
+                    dgvCANRule_Merge.CurrentCell = dgvCANRule_Merge.Rows[dgvCANRule_Merge.Rows.Count - 1].Cells[0];
                 }
             }
             else
@@ -448,7 +448,7 @@ namespace I_7532_FD_Utility
 
                         // The same row is selected again after the rebind, so the edited rule
                         // stays highlighted.
-                        dgvCANRule_Merge.Rows[CANRule_SelRowIndex].Cells[0].Selected = true;
+                        dgvCANRule_Merge.CurrentCell = dgvCANRule_Merge.Rows[CANRule_SelRowIndex].Cells[0];
                     }
                 }
             }
@@ -509,13 +509,13 @@ namespace I_7532_FD_Utility
                         // The row that moved up into the deleted position gets the selection.
                         if (iStartIndex < dt_CANMergeRule.Rows.Count)
                         {
-                            dgvCANRule_Merge.Rows[iStartIndex].Cells[0].Selected = true;
+                            dgvCANRule_Merge.CurrentCell = dgvCANRule_Merge.Rows[iStartIndex].Cells[0];
                         }
                         else
                         {
                             // If the deleted row was the last one, the new last row is selected
                             // instead. For example, deleting index 4 of 5 rows selects index 3.
-                            dgvCANRule_Merge.Rows[dt_CANMergeRule.Rows.Count - 1].Cells[0].Selected = true;
+                            dgvCANRule_Merge.CurrentCell = dgvCANRule_Merge.Rows[dt_CANMergeRule.Rows.Count - 1].Cells[0];
                         }
                     }
                 }

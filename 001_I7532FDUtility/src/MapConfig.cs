@@ -486,7 +486,7 @@ public class MapConfig : System.Windows.Forms.Form
 
     /// <summary>
     /// This handler is also wired to the destination ID box. It lets hex digits and backspace
-    /// through and drops every other key except comma.
+    /// through and drops every other key.
     /// </summary>
     private void txtSrcCANID_KeyPress(object sender, KeyPressEventArgs e)
     {
@@ -496,8 +496,6 @@ public class MapConfig : System.Windows.Forms.Form
             ((keyUpper <= 'f') && (keyUpper >= 'a')) ||
             ((keyUpper <= 'F') && (keyUpper >= 'A')) ||
             ((keyUpper <= '9') && (keyUpper >= '0')))
-            e.Handled = false;
-        else if (keyUpper == ',')
             e.Handled = false;
         else
             e.Handled = true;

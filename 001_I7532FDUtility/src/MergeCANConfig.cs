@@ -167,11 +167,11 @@ namespace I_7532_FD_Utility
             this.txtCAN_ID.SelectionStart = txtCAN_ID.Text.Length;
         }
 
-        // Only hex digits, ',' and backspace get through.
+        // Only hex digits and backspace get through.
         private void txtCAN_ID_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             char c = e.KeyChar;
-            if (c != 0x08 && !((c <= 'f' && c >= 'a') || (c <= 'F' && c >= 'A') || (c <= '9' && c >= '0') || c == ','))
+            if (c != 0x08 && !((c <= 'f' && c >= 'a') || (c <= 'F' && c >= 'A') || (c <= '9' && c >= '0')))
                 e.Handled = true;
         }
     }

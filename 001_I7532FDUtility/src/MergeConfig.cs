@@ -679,7 +679,16 @@ namespace I_7532_FD_Utility
 			else
 				CANFDMsg_Merge.brs = 1;
 			CANFDMsg_Merge.dlc = (byte)((this.cboCANFD_DL.SelectedIndex) & 0xF);
-			CANFDMsg_Merge.stuff = System.Convert.ToByte(this.txtCANFD_StuffByte.Text, 16);
+			// The stuff byte box has no key filter, so empty or non-hex text is refused here.
+			if(!byte.TryParse(this.txtCANFD_StuffByte.Text, System.Globalization.NumberStyles.AllowHexSpecifier, null, out CANFDMsg_Merge.stuff))
+			{
+				MessageBox.Show("Setting error, stuff byte must be a hex value from 00 to FF."
+							, "Info."
+							, MessageBoxButtons.OK
+							, MessageBoxIcon.Error
+							);
+				return;
+			}
 			// The DL combo lists its items in code order, so the selected index is the length code
 			// itself. The real byte count comes from the lookup table. For example, index 8 is
 			// shown as "8" and index 9 as "12".
@@ -918,12 +927,11 @@ namespace I_7532_FD_Utility
 			if(!((key == (char)Keys.Back) || 
 				(key >= 'A' && key <= 'F') || 
 				(key >= 'a' && key <= 'f') || 
-				(key >= '0' && key <= '9') || 
-				(key == (char)0x2C) 
+				(key >= '0' && key <= '9')
 				))
 			{
-				// Only hex digits, Backspace and the listed character get through. Any other key
-				// is dropped before it reaches the box.
+				// Only hex digits and Backspace get through. Any other key is dropped before it
+				// reaches the box.
 				e.Handled = true;
 			}
 		}
@@ -946,7 +954,7 @@ namespace I_7532_FD_Utility
 				dv.Table.Columns["CANMsg_s2"].ColumnMapping = MappingType.Hidden;
 				this.dgvCANMsg.DataSource = dv.ToTable();
 				// The newly added message is the last row, so it is selected.
-				this.dgvCANMsg.Rows[this.dgvCANMsg.Rows.Count - 1].Cells[0].Selected = true;
+				this.dgvCANMsg.CurrentCell = this.dgvCANMsg.Rows[this.dgvCANMsg.Rows.Count - 1].Cells[0];
 			}
 			else
 			{
@@ -977,7 +985,7 @@ namespace I_7532_FD_Utility
 					dv.Table.Columns["CANMsg_s1"].ColumnMapping = MappingType.Hidden;
 					dv.Table.Columns["CANMsg_s2"].ColumnMapping = MappingType.Hidden;
 					this.dgvCANMsg.DataSource = dv.ToTable();
-					this.dgvCANMsg.Rows[this.CANMsg_SelRowIndex].Cells[0].Selected = true;
+					this.dgvCANMsg.CurrentCell = this.dgvCANMsg.Rows[this.CANMsg_SelRowIndex].Cells[0];
 				}
 			}
 		}
@@ -1015,11 +1023,11 @@ namespace I_7532_FD_Utility
 						// deleted, the new last row is selected instead.
 						if(index < dt_CANMsg.Rows.Count)
 						{
-							this.dgvCANMsg.Rows[index].Cells[0].Selected = true;
+							this.dgvCANMsg.CurrentCell = this.dgvCANMsg.Rows[index].Cells[0];
 						}
 						else
 						{
-							this.dgvCANMsg.Rows[dt_CANMsg.Rows.Count - 1].Cells[0].Selected = true;
+							this.dgvCANMsg.CurrentCell = this.dgvCANMsg.Rows[dt_CANMsg.Rows.Count - 1].Cells[0];
 						}
 					}
 				}
@@ -1136,7 +1144,7 @@ namespace I_7532_FD_Utility
 					dv.Table.Columns["CANMsg_s1"].ColumnMapping = MappingType.Hidden;
 					dv.Table.Columns["CANMsg_s2"].ColumnMapping = MappingType.Hidden;
 					this.dgvCANMsg.DataSource = dv.ToTable();
-				this.dgvCANMsg.Rows[move].Cells[0].Selected = true;
+				this.dgvCANMsg.CurrentCell = this.dgvCANMsg.Rows[move].Cells[0];
 			}
 		}
 		}
@@ -1186,7 +1194,7 @@ namespace I_7532_FD_Utility
 					dv.Table.Columns["CANMsg_s1"].ColumnMapping = MappingType.Hidden;
 					dv.Table.Columns["CANMsg_s2"].ColumnMapping = MappingType.Hidden;
 					this.dgvCANMsg.DataSource = dv.ToTable();
-					this.dgvCANMsg.Rows[move].Cells[0].Selected = true;
+					this.dgvCANMsg.CurrentCell = this.dgvCANMsg.Rows[move].Cells[0];
 				}
 			}
 		}

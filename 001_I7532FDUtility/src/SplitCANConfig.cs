@@ -238,7 +238,7 @@ namespace I_7532_FD_Utility
             this.txtCAN_ID.SelectionStart = txtCAN_ID.Text.Length;
         }
 
-        //CAN message ID TextBox: Trigger key event before keystroke, limited characters is [0~9][a~f][A~F], [,] and [backspace]
+        //CAN message ID TextBox: Trigger key event before keystroke, limited characters is [0~9][a~f][A~F] and [backspace]
         private void txtCAN_ID_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             char c = e.KeyChar;
@@ -247,11 +247,8 @@ namespace I_7532_FD_Utility
            	{
 	            if (!((c <= 'f' && c >= 'a') || (c <= 'F' && c >= 'A') || (c <= '9' && c >= '0')))
 	            {
-	                if (c != ',')
-	                {
-	                    // Marking the key handled drops it before it reaches the text box.
-	                    e.Handled = true;
-	                }
+	                // Marking the key handled drops it before it reaches the text box.
+	                e.Handled = true;
 	            }
 	        }
         }        

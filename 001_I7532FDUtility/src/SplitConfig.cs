@@ -318,8 +318,7 @@ namespace I_7532_FD_Utility
         private void cboCANFD_FrameType_SelectedIndexChanged(object sender, EventArgs e)
         {
             UInt32 val;
-            // The text is parsed as hex without a check, so empty text throws here. KeyPress lets
-            // a comma through, and a comma in the text also makes this parse throw.
+            // The text is parsed as hex without a check, so empty text throws here.
             val = Convert.ToUInt32(txtCANFD_ID.Text, 16);
             if (cboCANFD_FrameType.SelectedIndex == 0)// Standard
             {
@@ -377,8 +376,8 @@ namespace I_7532_FD_Utility
         }
 
         /// <summary>
-        /// Lets through only backspace (8), a-f, A-F, 0-9 and comma (44); every other key is
-        /// dropped before it reaches the text.
+        /// Lets through only backspace (8), a-f, A-F and 0-9; every other key is dropped before
+        /// it reaches the text.
         /// </summary>
         private void txtCANFD_ID_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -386,8 +385,7 @@ namespace I_7532_FD_Utility
             if ((nKeyChar != 8) && 
             (((nKeyChar < 97) || (nKeyChar > 102))
             && ((nKeyChar < 65) || (nKeyChar > 70))
-            && ((nKeyChar < 48) || (nKeyChar > 57))
-            && nKeyChar != 44)
+            && ((nKeyChar < 48) || (nKeyChar > 57)))
             ) 
             { e.Handled = true; }
         }
@@ -408,7 +406,7 @@ namespace I_7532_FD_Utility
                 dataView.Table.Columns["CANMsg_s1"].ColumnMapping = System.Data.MappingType.Hidden;
                 dataView.Table.Columns["CANMsg_s2"].ColumnMapping = System.Data.MappingType.Hidden;
                 dgvCANMsg.DataSource = dataView.ToTable();
-                dgvCANMsg.Rows[dgvCANMsg.Rows.Count - 1].Cells[0].Selected = true;
+                dgvCANMsg.CurrentCell = dgvCANMsg.Rows[dgvCANMsg.Rows.Count - 1].Cells[0];
             }
             else
             {
@@ -435,7 +433,7 @@ namespace I_7532_FD_Utility
                     dataView.Table.Columns["CANMsg_s1"].ColumnMapping = System.Data.MappingType.Hidden;
                     dataView.Table.Columns["CANMsg_s2"].ColumnMapping = System.Data.MappingType.Hidden;
                     dgvCANMsg.DataSource = dataView.ToTable();
-                    dgvCANMsg.Rows[CANMsg_SelRowIndex].Cells[0].Selected = true;
+                    dgvCANMsg.CurrentCell = dgvCANMsg.Rows[CANMsg_SelRowIndex].Cells[0];
                 }
             }
         }
@@ -467,9 +465,9 @@ namespace I_7532_FD_Utility
                     {
                         if (idx < dt_CANMsg.Rows.Count)
                         {
-                            dgvCANMsg.Rows[idx].Cells[0].Selected = true;
+                            dgvCANMsg.CurrentCell = dgvCANMsg.Rows[idx].Cells[0];
                         }else{
-                            dgvCANMsg.Rows[dt_CANMsg.Rows.Count - 1].Cells[0].Selected = true;
+                            dgvCANMsg.CurrentCell = dgvCANMsg.Rows[dt_CANMsg.Rows.Count - 1].Cells[0];
                         }
                     }
                 }
@@ -556,7 +554,7 @@ namespace I_7532_FD_Utility
                     dataView.Table.Columns["CANMsg_s1"].ColumnMapping = System.Data.MappingType.Hidden;
                     dataView.Table.Columns["CANMsg_s2"].ColumnMapping = System.Data.MappingType.Hidden;
                     dgvCANMsg.DataSource = dataView.ToTable();
-                    dgvCANMsg.Rows[idx_swap].Cells[0].Selected = true;
+                    dgvCANMsg.CurrentCell = dgvCANMsg.Rows[idx_swap].Cells[0];
                 }
             }
         }
@@ -595,7 +593,7 @@ namespace I_7532_FD_Utility
                     dataView.Table.Columns["CANMsg_s1"].ColumnMapping = System.Data.MappingType.Hidden;
                     dataView.Table.Columns["CANMsg_s2"].ColumnMapping = System.Data.MappingType.Hidden;
                     dgvCANMsg.DataSource = dataView.ToTable();
-                    dgvCANMsg.Rows[idx_swap].Cells[0].Selected = true;
+                    dgvCANMsg.CurrentCell = dgvCANMsg.Rows[idx_swap].Cells[0];
                 }
             }
         }
