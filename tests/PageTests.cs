@@ -152,6 +152,11 @@ namespace I7532FD.Tests
                 ui.Set("txtEndSTDID", "3");
                 Ui.Raise(end, "OnLeave", EventArgs.Empty);
                 Assert.Equal(new[] { "000", "003" }, new[] { start.Text, end.Text });
+                // An emptied box counts as 0 when it is left.
+                ui.Set("txtEndSTDID", "");
+                Ui.Raise(end, "OnLeave", EventArgs.Empty);
+                Assert.Equal(new[] { "000", "000" }, new[] { start.Text, end.Text });
+                ui.Set("txtEndSTDID", "3");
 
                 ui.Click("btnAddSTDID");
                 ui.Click("btnAddSTDID");
@@ -185,7 +190,7 @@ namespace I7532FD.Tests
                 ui.Then(f =>
                 {
                     Assert.Equal("005", Ui.Get<TextBox>(f, "txtSrcCANID").Text);
-                    Assert.True(Ui.Drops(f, "txtSrcCANID", ','));
+                    Assert.True(Ui.Drops(f, "txtSrcCANID", ',') && Ui.Drops(f, "txtSrcCANData", ','));
                     Ui.Set(f, "txtDestCANID", "9");
                     Ui.Click(f, "btnCANMapConfirm");
                 });

@@ -403,6 +403,9 @@ namespace I_7532_FD_Utility
         private void txtStartSTDID_Leave(object sender, EventArgs e)
         {
             UInt32 startValue, endValue;
+            // An emptied box counts as 0, since the hex parse below needs a digit.
+            if (txtStartSTDID.Text == "")
+                txtStartSTDID.Text = "0";
             startValue = Convert.ToUInt32(txtStartSTDID.Text, 16);
             endValue = Convert.ToUInt32(txtEndSTDID.Text, 16);
             if (startValue > 2047)
@@ -429,6 +432,8 @@ namespace I_7532_FD_Utility
         private void txtEndSTDID_Leave(object sender, EventArgs e)
         {
             UInt32 startValue, endValue;
+            if (txtEndSTDID.Text == "")
+                txtEndSTDID.Text = "0";
             startValue = Convert.ToUInt32(txtStartSTDID.Text, 16);
             endValue = Convert.ToUInt32(txtEndSTDID.Text, 16);
             if (endValue > 2047)
@@ -455,6 +460,8 @@ namespace I_7532_FD_Utility
         private void txtStartEXTID_Leave(object sender, EventArgs e)
         {
             UInt32 startValue, endValue;
+            if (txtStartEXTID.Text == "")
+                txtStartEXTID.Text = "0";
             startValue = Convert.ToUInt32(txtStartEXTID.Text, 16);
             endValue = Convert.ToUInt32(txtEndEXTID.Text, 16);
             if (startValue > 536870911)
@@ -480,6 +487,8 @@ namespace I_7532_FD_Utility
         private void txtEndEXTID_Leave(object sender, EventArgs e)
         {
             UInt32 startValue, endValue;
+            if (txtEndEXTID.Text == "")
+                txtEndEXTID.Text = "0";
             startValue = Convert.ToUInt32(txtStartEXTID.Text, 16);
             endValue = Convert.ToUInt32(txtEndEXTID.Text, 16);
             if (endValue > 536870911)

@@ -502,7 +502,7 @@ public class MapConfig : System.Windows.Forms.Form
     }
 
     /// <summary>
-    /// Shared with the destination data box. Hex digits, comma, dash and backspace pass through.
+    /// Shared with the destination data box. Hex digits, dash and backspace pass through.
     /// </summary>
     private void txtSrcCANData_KeyPress(object sender, KeyPressEventArgs e)
     {
@@ -513,7 +513,7 @@ public class MapConfig : System.Windows.Forms.Form
             ((keyUpper <= 'F') && (keyUpper >= 'A')) ||
             ((keyUpper <= '9') && (keyUpper >= '0')))
             e.Handled = false;
-        else if ((keyUpper == ',') || (keyUpper == '-'))
+        else if (keyUpper == '-')
             e.Handled = false;
         else
             e.Handled = true;
