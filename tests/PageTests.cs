@@ -304,6 +304,19 @@ namespace I7532FD.Tests
                 ui.Click("btnCANAdd_Merge");
                 DataTable rules = ui.Main.dt_CANMergeRule;
                 Assert.Equal(new[] { "300", "100", "12", "2" }, new[] { Cell(rules, 0, "ID(hex)"), Cell(rules, 1, "ID(hex)"), Cell(rules, 1, "DL"), Cell(rules, 1, "CANMsgNum") });
+                ui.Then(f =>
+                {
+                    Ui.Set(f, "txtCANFD_ID", "200");
+                    Ui.Click(f, "btnCANAdd");
+                    Ui.Click(f, "btnConfirm");
+                });
+                CanMessage(ui, "12", 8);
+                ui.Click("btnCANAdd_Merge");
+                Ui.Select(ui.Main, "dgvCANRule_Merge", 2);
+                ui.Click("btnUp_Merge");
+                ui.Click("btnUp_Merge");
+                Assert.Equal(new[] { "200", "300", "100" }, new[] { Cell(rules, 0, "ID(hex)"), Cell(rules, 1, "ID(hex)"), Cell(rules, 2, "ID(hex)") });
+                ui.Click("btnCANDelete_Merge");
                 Ui.Select(ui.Main, "dgvCANRule_Merge", 0);
                 ui.Click("btnDown_Merge");
                 ui.Click("btnUp_Merge");
