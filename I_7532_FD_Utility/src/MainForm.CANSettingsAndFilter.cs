@@ -647,7 +647,7 @@ namespace I_7532_FD_Utility
         /// </summary>
         private void btnAddSTDID_Click(object sender, EventArgs e)
         {
-            if (dt_CANFilter_STDDGV.Rows.Count < 128)
+            if (dt_CANFilter_STDDGV.Rows.Count < Global.CANFilterMaxNum_STD)
             {
                 String startValue, endValue;
                 UInt32 start_dec, end_dec;
@@ -710,7 +710,7 @@ namespace I_7532_FD_Utility
             }
             else
             {
-                MessageBox.Show(String.Format("Maximum support {0} CAN standard IDs.", (ushort)128), "Info.", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(String.Format("Maximum support {0} CAN standard IDs.", Global.CANFilterMaxNum_STD), "Info.", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
         /// <summary>
@@ -719,7 +719,7 @@ namespace I_7532_FD_Utility
         /// </summary>
         private void btnAddEXTID_Click(object sender, EventArgs e)
         {
-            if (dt_CANFilter_EXTDGV.Rows.Count < 64)
+            if (dt_CANFilter_EXTDGV.Rows.Count < Global.CANFilterMaxNum_EXT)
             {
                 String startValue, endValue;
                 UInt32 start_dec, end_dec;
@@ -775,7 +775,7 @@ namespace I_7532_FD_Utility
             }
             else
             {
-                MessageBox.Show(String.Format("Maximum support {0} CAN extended IDs.", (ushort)64), "Info.", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(String.Format("Maximum support {0} CAN extended IDs.", Global.CANFilterMaxNum_EXT), "Info.", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
         #endregion

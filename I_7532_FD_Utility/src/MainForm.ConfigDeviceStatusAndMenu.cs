@@ -142,8 +142,8 @@ namespace I_7532_FD_Utility
                     }
 
                     //设置CAN通道标准帧过滤参数
-                    ushort[] pSTDIDStart = new ushort[128];
-                    ushort[] pSTDIDEnd = new ushort[128];
+                    ushort[] pSTDIDStart = new ushort[Global.CANFilterMaxNum_STD];
+                    ushort[] pSTDIDEnd = new ushort[Global.CANFilterMaxNum_STD];
                     ushort STDIDNum = CANPort.CANFilter.STDFIDNum;
                     for (int i = 0; i < STDIDNum; i++)
                     {
@@ -161,8 +161,8 @@ namespace I_7532_FD_Utility
                     }
 
                     //设置CAN通道扩展帧过滤参数
-                    uint[] pEXTIDStart = new uint[64];
-                    uint[] pEXTIDEnd = new uint[64];
+                    uint[] pEXTIDStart = new uint[Global.CANFilterMaxNum_EXT];
+                    uint[] pEXTIDEnd = new uint[Global.CANFilterMaxNum_EXT];
                     ushort EXTIDNum = CANPort.CANFilter.EXTFIDNum;
                     for (int i = 0; i < EXTIDNum; i++)
                     {
@@ -204,10 +204,10 @@ namespace I_7532_FD_Utility
                     }
 
                     //设置CAN通道帧数据映射规则格式
-                    uint[] pStart = new uint[32];
-                    uint[] pEnd = new uint[32];
-                    uint[] pStart2 = new uint[32];
-                    uint[] pEnd2 = new uint[32];
+                    uint[] pStart = new uint[Global.CANRuleMaxNum_Map];
+                    uint[] pEnd = new uint[Global.CANRuleMaxNum_Map];
+                    uint[] pStart2 = new uint[Global.CANRuleMaxNum_Map];
+                    uint[] pEnd2 = new uint[Global.CANRuleMaxNum_Map];
                     for (int i = 0; i < CANPort.CANRule.Map_Number; i++)
                     {
                         pStart[i] = CANPort.CANRule.arrMap[i].CANMsg_Src.GetMsgMap_s1();
@@ -290,7 +290,7 @@ namespace I_7532_FD_Utility
                     }
 
                     //设置CAN通道帧数据合并规则需要合并的CAN1 or CAN2帧个数
-                    Byte[] pCANMsgNum = new Byte[32];
+                    Byte[] pCANMsgNum = new Byte[Global.CANRuleMaxNum_Merge];
                     for (int i = 0; i < CANPort.CANRule.Merge_Number; i++)
                     {
                         pCANMsgNum[i] = CANPort.CANRule.arrMerge[i].CANMsgNum;
@@ -304,8 +304,8 @@ namespace I_7532_FD_Utility
                     }
 
                     //设置CAN通道帧数据合并规则CANFD帧格式
-                    uint[] pCANFDMsg_s1 = new uint[32];
-                    uint[] pCANFDMsg_s2 = new uint[32];
+                    uint[] pCANFDMsg_s1 = new uint[Global.CANRuleMaxNum_Merge];
+                    uint[] pCANFDMsg_s2 = new uint[Global.CANRuleMaxNum_Merge];
                     for (int i = 0; i < CANPort.CANRule.Merge_Number; i++)
                     {
                         pCANFDMsg_s1[i] = CANPort.CANRule.arrMerge[i].CANFDMsg_t.GetMsgMerge_s1();
@@ -374,7 +374,7 @@ namespace I_7532_FD_Utility
                     }
 
                     //设置CAN通道帧数据拆分规则需要拆分的CAN1 or CAN2帧个数
-                    Byte[] pCANMsgNum_Split = new Byte[32];
+                    Byte[] pCANMsgNum_Split = new Byte[Global.CANRuleMaxNum_Split];
                     for (int i = 0; i < CANPort.CANRule.Split_Number; i++)
                     {
                         pCANMsgNum_Split[i] = CANPort.CANRule.arrSplit[i].CANMsgNum;
@@ -388,8 +388,8 @@ namespace I_7532_FD_Utility
                     }
 
                     //设置CAN通道帧数据拆分规则CANFD帧格式
-                    uint[] pCANFDMsg_s1_Split = new uint[32];
-                    uint[] pCANFDMsg_s2_Split = new uint[32];
+                    uint[] pCANFDMsg_s1_Split = new uint[Global.CANRuleMaxNum_Split];
+                    uint[] pCANFDMsg_s2_Split = new uint[Global.CANRuleMaxNum_Split];
                     for (int i = 0; i < CANPort.CANRule.Split_Number; i++)
                     {
                         pCANFDMsg_s1_Split[i] = CANPort.CANRule.arrSplit[i].CANFDMsg_t.GetMsgSplit_s1();

@@ -158,7 +158,7 @@ namespace I_7532_FD_Utility
 			{
 				switch (CANFD_PID[i])
 				{
-					case 0x20E: //526
+					case I_7532_FD:
 						{
 							// The board ID is shown in hex so modules of the same type can be told
 							// apart.
@@ -260,7 +260,7 @@ namespace I_7532_FD_Utility
 			{
 				switch (CANFD_PID[i])
 				{
-					case 526: //(0x20E)
+					case I_7532_FD:
 						{
 							string strDeviceName = string.Format("{0} ({1:X})","I-7532-FD", CANFD_BID[i]);
 							ModuleListIndex[cboModuleName.Items.Add(strDeviceName)] = i;

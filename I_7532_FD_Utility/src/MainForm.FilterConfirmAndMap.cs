@@ -52,10 +52,10 @@ namespace I_7532_FD_Utility
 							// Every slot of both lists (128 STD, 64 EXT) gets a fresh entry first.
 							// Slots past the row count then stay default instead of holding stale
 							// ranges.
-							for(int i=0; i<128; i++) {
+							for(int i=0; i<Global.CANFilterMaxNum_STD; i++) {
 								CAN1Param.CANFilter.arrSTDFrame[i] = new CANFilterListFrame();
 							}
-							for(int i=0; i<64; i++) {
+							for(int i=0; i<Global.CANFilterMaxNum_EXT; i++) {
 								CAN1Param.CANFilter.arrEXTFrame[i] = new CANFilterListFrame();
 							}
 
@@ -102,10 +102,10 @@ namespace I_7532_FD_Utility
 							CAN2Param.CANFilter.STDFIDNum = (ushort)dt_CANFilter_STDDGV.Rows.Count;
 							CAN2Param.CANFilter.EXTFIDNum = (ushort)dt_CANFilter_EXTDGV.Rows.Count;
 
-							for(int i=0; i<128; i++) {
+							for(int i=0; i<Global.CANFilterMaxNum_STD; i++) {
 								CAN2Param.CANFilter.arrSTDFrame[i] = new CANFilterListFrame();
 							}
-							for(int i=0; i<64; i++) {
+							for(int i=0; i<Global.CANFilterMaxNum_EXT; i++) {
 								CAN2Param.CANFilter.arrEXTFrame[i] = new CANFilterListFrame();
 							}
 
@@ -319,7 +319,7 @@ namespace I_7532_FD_Utility
 		/// </summary>
 		private void btnCANAdd_Map_Click(object sender, EventArgs e)
 		{
-			if(dgvCANRule_Map.Rows.Count < 32) {
+			if(dgvCANRule_Map.Rows.Count < Global.CANRuleMaxNum_Map) {
 				// The dialog reads CANRule_TrigButton to choose its mode, so this must be set
 				// before ShowDialog.
 				CANRule_TrigButton = 0;	// Add
@@ -343,7 +343,7 @@ namespace I_7532_FD_Utility
 				}
 			}
 			else {
-				MessageBox.Show(String.Format("Maximum support {0} CAN mapping rules", 32), "Info.",MessageBoxButtons.OK,MessageBoxIcon.Information);
+				MessageBox.Show(String.Format("Maximum support {0} CAN mapping rules", Global.CANRuleMaxNum_Map), "Info.",MessageBoxButtons.OK,MessageBoxIcon.Information);
 			}
 		}
 

@@ -122,8 +122,8 @@ namespace I_7532_FD_Utility {
 
                 // The standard filter table has 128 start/end slots. Only the first STDFIDNum of
                 // them are filled in below.
-                ushort[] pCANStartID = new ushort[128]; Array.Clear(pCANStartID, 0, pCANStartID.Length);
-                ushort[] pCANEndID = new ushort[128]; Array.Clear(pCANEndID, 0, pCANEndID.Length);
+                ushort[] pCANStartID = new ushort[Global.CANFilterMaxNum_STD]; Array.Clear(pCANStartID, 0, pCANStartID.Length);
+                ushort[] pCANEndID = new ushort[Global.CANFilterMaxNum_STD]; Array.Clear(pCANEndID, 0, pCANEndID.Length);
                 iRet = I7532FD.CANFD_GetCANSTDIDFilter(CANFD_DEVID, CANCh, pCANStartID, pCANEndID);
                 if (iRet != 0)
                 {
@@ -134,7 +134,7 @@ namespace I_7532_FD_Utility {
 
                 // All 128 slots get a fresh frame, so slots past STDFIDNum exist with default
                 // values instead of being null.
-                for (int i = 0; i < 128; ++i)
+                for (int i = 0; i < Global.CANFilterMaxNum_STD; ++i)
                     _tmpParam.CANFilter.arrSTDFrame[i] = new CANFilterListFrame();
 
                 for (int i = 0; i < _tmpParam.CANFilter.STDFIDNum; i++)
@@ -153,8 +153,8 @@ namespace I_7532_FD_Utility {
                 #region Init CANFD CAN-EXT Filter
                 // The extended filter table has 64 start/end slots. Only the first EXTFIDNum are
                 // filled in below.
-                uint[] pEXTID_Start = new uint[64]; Array.Clear(pEXTID_Start, 0, pEXTID_Start.Length);
-                uint[] pEXTID_End = new uint[64]; Array.Clear(pEXTID_End, 0, pEXTID_End.Length);
+                uint[] pEXTID_Start = new uint[Global.CANFilterMaxNum_EXT]; Array.Clear(pEXTID_Start, 0, pEXTID_Start.Length);
+                uint[] pEXTID_End = new uint[Global.CANFilterMaxNum_EXT]; Array.Clear(pEXTID_End, 0, pEXTID_End.Length);
                 iRet = I7532FD.CANFD_GetCANEXTIDFilter(CANFD_DEVID, CANCh, pEXTID_Start, pEXTID_End);
 
                 if (iRet != 0)
@@ -164,7 +164,7 @@ namespace I_7532_FD_Utility {
                     return;
                 }
 
-                for (int i = 0; i < 64; ++i)
+                for (int i = 0; i < Global.CANFilterMaxNum_EXT; ++i)
                     _tmpParam.CANFilter.arrEXTFrame[i] = new CANFilterListFrame();
 
                 for (int i = 0; i < _tmpParam.CANFilter.EXTFIDNum; i++)
@@ -219,10 +219,10 @@ namespace I_7532_FD_Utility {
                     _tmpParam.CANRule.Map_EnableMode = pMapMode;
                     _tmpParam.CANRule.Map_Number = pMapSets;
 
-                    uint[] pSrcStdID = new uint[32];
-                    uint[] pSrcExtID = new uint[32];
-                    uint[] pDestStdID = new uint[32];
-                    uint[] pDestExtID = new uint[32];
+                    uint[] pSrcStdID = new uint[Global.CANRuleMaxNum_Map];
+                    uint[] pSrcExtID = new uint[Global.CANRuleMaxNum_Map];
+                    uint[] pDestStdID = new uint[Global.CANRuleMaxNum_Map];
+                    uint[] pDestExtID = new uint[Global.CANRuleMaxNum_Map];
                     // The third argument selects the side: 0 reads the source IDs and 1 reads the
                     // destination IDs, each into 32-entry arrays.
                     iRet = I7532FD.CANFD_GetCANMapRule_Format(CANFD_DEVID, CANCh, 0, pSrcStdID, pSrcExtID);
@@ -341,7 +341,7 @@ namespace I_7532_FD_Utility {
 
                     // There is one byte per merge rule, giving how many classic CAN messages (0 to
                     // 8) feed that rule.
-                    byte[] pMergeNum = new byte[32]; Array.Clear(pMergeNum, 0, pMergeNum.Length);
+                    byte[] pMergeNum = new byte[Global.CANRuleMaxNum_Merge]; Array.Clear(pMergeNum, 0, pMergeNum.Length);
                     iRet = I7532FD.CANFD_GetCANMergeRule_CANNum(CANFD_DEVID, CANCh, pMergeNum);
                     if (iRet != 0)
                     {
@@ -350,8 +350,8 @@ namespace I_7532_FD_Utility {
                         return;
                     }
 
-                    uint[] pSrcStdID = new uint[32];
-                    uint[] pSrcExtID = new uint[32];
+                    uint[] pSrcStdID = new uint[Global.CANRuleMaxNum_Merge];
+                    uint[] pSrcExtID = new uint[Global.CANRuleMaxNum_Merge];
 
                     // These IDs become each merge rule's CAN FD message (the _destMsg below),
                     // despite the Src names.
@@ -492,7 +492,7 @@ namespace I_7532_FD_Utility {
 
                     // There is one byte per split rule, giving how many classic CAN messages (0 to
                     // 8) the rule produces.
-                    byte[] pSplitNum = new byte[32]; Array.Clear(pSplitNum, 0, pSplitNum.Length);
+                    byte[] pSplitNum = new byte[Global.CANRuleMaxNum_Split]; Array.Clear(pSplitNum, 0, pSplitNum.Length);
                     iRet = I7532FD.CANFD_GetCANSplitRule_CANNum(CANFD_DEVID, CANCh, pSplitNum);
                     if (iRet != 0)
                     {
@@ -501,8 +501,8 @@ namespace I_7532_FD_Utility {
                         return;
                     }
 
-                    uint[] pSrcStdID = new uint[32];
-                    uint[] pSrcExtID = new uint[32];
+                    uint[] pSrcStdID = new uint[Global.CANRuleMaxNum_Split];
+                    uint[] pSrcExtID = new uint[Global.CANRuleMaxNum_Split];
 
                     // These IDs become each split rule's single message (the _destMsg below),
                     // despite the Src names.

@@ -136,10 +136,10 @@ namespace I_7532_FD_Utility
                                         // All 128 standard and 64 extended slots get a fresh entry
                                         // before the filled ones are read. Slots beyond the counts
                                         // in the file are therefore blank objects, not null.
-                                        for (int i = 0; i < 128; i++)
+                                        for (int i = 0; i < Global.CANFilterMaxNum_STD; i++)
                                             CAN1Param.CANFilter.arrSTDFrame[i] = new CANFilterListFrame();
 
-                                        for (int i = 0; i < 64; i++)
+                                        for (int i = 0; i < Global.CANFilterMaxNum_EXT; i++)
                                             CAN1Param.CANFilter.arrEXTFrame[i] = new CANFilterListFrame();
 
                                         // STDFIDNum comes straight from the file. A count above
@@ -196,10 +196,10 @@ namespace I_7532_FD_Utility
                                         CAN2Param.CANFilter.STDFIDNum = Convert.ToUInt16(szSTDFIDNum);
                                         CAN2Param.CANFilter.EXTFIDNum = Convert.ToUInt16(szEXTFIDNum);
 
-                                        for (int i = 0; i < 128; i++)
+                                        for (int i = 0; i < Global.CANFilterMaxNum_STD; i++)
                                             CAN2Param.CANFilter.arrSTDFrame[i] = new CANFilterListFrame();
 
-                                        for (int i = 0; i < 64; i++)
+                                        for (int i = 0; i < Global.CANFilterMaxNum_EXT; i++)
                                             CAN2Param.CANFilter.arrEXTFrame[i] = new CANFilterListFrame();
 
                                         for (int i = 0; i < CAN2Param.CANFilter.STDFIDNum; i++)

@@ -352,7 +352,7 @@ namespace I_7532_FD_Utility
         {
             // For example, with 31 rows one more can be added. At 32 rows only the limit message
             // is shown.
-            if (dgvCANRule_Merge.Rows.Count < 32)
+            if (dgvCANRule_Merge.Rows.Count < Global.CANRuleMaxNum_Merge)
             {
                 // 0 marks an add and 1 marks a modify. The field is public and is set before the
                 // dialog opens.
@@ -396,7 +396,7 @@ namespace I_7532_FD_Utility
             }
             else
             {
-                MessageBox.Show(string.Format("Maximum support {0} CAN merging rules", (ushort)32),
+                MessageBox.Show(string.Format("Maximum support {0} CAN merging rules", Global.CANRuleMaxNum_Merge),
                     "Info.",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
             }
             return;

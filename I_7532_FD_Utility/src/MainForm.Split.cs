@@ -17,7 +17,7 @@ namespace I_7532_FD_Utility
         {
             // The grid holds at most 32 rules. Since rules are only added here, Confirm never
             // writes more than 32 entries into arrSplit.
-            if(dgvCANRule_Split.Rows.Count < 32)
+            if(dgvCANRule_Split.Rows.Count < Global.CANRuleMaxNum_Split)
             {
                 // 0 marks an Add, following the field's declared meaning.
                 CANRule_TrigButton = 0;                         // This function is triggered when the button 'add' is clicked
@@ -62,7 +62,7 @@ namespace I_7532_FD_Utility
                 dgvCANRule_Split.CurrentCell = dgvCANRule_Split.Rows[dgvCANRule_Split.Rows.Count - 1].Cells[0];             
             }
             else
-                MessageBox.Show(string.Format("Maximum support {0} CAN splitting rules", 32), "Info.", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(string.Format("Maximum support {0} CAN splitting rules", Global.CANRuleMaxNum_Split), "Info.", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         // Function: to modify an existing splitting rule
