@@ -578,7 +578,7 @@ namespace I_7532_FD_Utility
                     // A missing node or language entry throws here. The loop then stops, and
                     // controls earlier in ctrlLan keep their translated text while the rest keep
                     // the designer text.
-                    ctrlLan[i].Text = xmlLan.DocumentElement[ctrlLan[i].Name.ToString()][strLanguage].InnerText; //读取语言设定信息
+                    ctrlLan[i].Text = xmlLan.DocumentElement[ctrlLan[i].Name][strLanguage].InnerText; //读取语言设定信息
                 }
             }
             catch (Exception)

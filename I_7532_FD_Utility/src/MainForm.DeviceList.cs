@@ -77,12 +77,12 @@ namespace I_7532_FD_Utility
                     // its child named by the language code supplies the text. A missing element or
                     // language throws, and the empty catch stops the loop there, so controls after
                     // the first gap keep their current text.
-                    arControl[i].Text = xdoc.DocumentElement[arControl[i].Name.ToString()][strLanguage].InnerText;
+                    arControl[i].Text = xdoc.DocumentElement[arControl[i].Name][strLanguage].InnerText;
                 }
 
                 for (int i = 0; i < arToolSrip.Length; i++)
                 {
-                    arToolSrip[i].Text = xdoc.DocumentElement[arToolSrip[i].Name.ToString()][strLanguage].InnerText;
+                    arToolSrip[i].Text = xdoc.DocumentElement[arToolSrip[i].Name][strLanguage].InnerText;
                 }
             }
             catch (Exception)

@@ -202,11 +202,11 @@ namespace I_7532_FD_Utility
 							txt[4] = String.Format("{0} > {1}",
 							                       ((CAN1Param.CANRule.arrMap[i].CANMsg_Src.enable >> 4 & 1) == 1) ? CAN1Param.CANRule.arrMap[i].CANMsg_Src.brs.ToString() : "*",
 							                       ((CAN1Param.CANRule.arrMap[i].CANMsg_Dest.enable >> 4 & 1) == 1) ? CAN1Param.CANRule.arrMap[i].CANMsg_Dest.brs.ToString() : "*");
-							// The ID is shown as uppercase hex through a long conversion, so id
+							// The ID is shown as uppercase hex, so id
 							// 427 appears as "1AB".
 							txt[5] = String.Format("{0} > {1}",
-							                       ((CAN1Param.CANRule.arrMap[i].CANMsg_Src.enable & 1) == 1) ? Convert.ToString((long)CAN1Param.CANRule.arrMap[i].CANMsg_Src.id, 16).ToUpper() : "*",
-							                       ((CAN1Param.CANRule.arrMap[i].CANMsg_Dest.enable & 1) == 1) ? Convert.ToString((long)CAN1Param.CANRule.arrMap[i].CANMsg_Dest.id, 16).ToUpper() : "*");
+							                       ((CAN1Param.CANRule.arrMap[i].CANMsg_Src.enable & 1) == 1) ? Convert.ToString(CAN1Param.CANRule.arrMap[i].CANMsg_Src.id, 16).ToUpper() : "*",
+							                       ((CAN1Param.CANRule.arrMap[i].CANMsg_Dest.enable & 1) == 1) ? Convert.ToString(CAN1Param.CANRule.arrMap[i].CANMsg_Dest.id, 16).ToUpper() : "*");
 							txt[6] = String.Format("{0} > {1}",
 							                       ((CAN1Param.CANRule.arrMap[i].CANMsg_Src.enable >> 6 & 1) == 1) ? CAN1Param.CANRule.arrMap[i].CANMsg_Src.strdata : "*",
 							                       ((CAN1Param.CANRule.arrMap[i].CANMsg_Dest.enable >> 6 & 1) == 1) ? CAN1Param.CANRule.arrMap[i].CANMsg_Dest.strdata : "*");
@@ -249,8 +249,8 @@ namespace I_7532_FD_Utility
 							                       ((CAN2Param.CANRule.arrMap[i].CANMsg_Src.enable >> 4 & 1) == 1) ? CAN2Param.CANRule.arrMap[i].CANMsg_Src.brs.ToString() : "*",
 							                       ((CAN2Param.CANRule.arrMap[i].CANMsg_Dest.enable >> 4 & 1) == 1) ? CAN2Param.CANRule.arrMap[i].CANMsg_Dest.brs.ToString() : "*");
 							txt[5] = String.Format("{0} > {1}",
-							                       ((CAN2Param.CANRule.arrMap[i].CANMsg_Src.enable & 1) == 1) ? Convert.ToString((long)CAN2Param.CANRule.arrMap[i].CANMsg_Src.id, 16).ToUpper() : "*",
-							                       ((CAN2Param.CANRule.arrMap[i].CANMsg_Dest.enable & 1) == 1) ? Convert.ToString((long)CAN2Param.CANRule.arrMap[i].CANMsg_Dest.id, 16).ToUpper() : "*");
+							                       ((CAN2Param.CANRule.arrMap[i].CANMsg_Src.enable & 1) == 1) ? Convert.ToString(CAN2Param.CANRule.arrMap[i].CANMsg_Src.id, 16).ToUpper() : "*",
+							                       ((CAN2Param.CANRule.arrMap[i].CANMsg_Dest.enable & 1) == 1) ? Convert.ToString(CAN2Param.CANRule.arrMap[i].CANMsg_Dest.id, 16).ToUpper() : "*");
 							txt[6] = String.Format("{0} > {1}",
 							                       ((CAN2Param.CANRule.arrMap[i].CANMsg_Src.enable >> 6 & 1) == 1) ? CAN2Param.CANRule.arrMap[i].CANMsg_Src.strdata : "*",
 							                       ((CAN2Param.CANRule.arrMap[i].CANMsg_Dest.enable >> 6 & 1) == 1) ? CAN2Param.CANRule.arrMap[i].CANMsg_Dest.strdata : "*");

@@ -377,7 +377,7 @@ namespace I_7532_FD_Utility {
                     for (int i = 0; i < _tmpParam.CANRule.Merge_Number; i += 4)
                     {
                         // 每4個一組拿
-                        iRet = I7532FD.CANFD_GetCANMergeRule_CANFormat(CANFD_DEVID, CANCh, (ushort)(i + 0), pDestStdID, pDestExtID);
+                        iRet = I7532FD.CANFD_GetCANMergeRule_CANFormat(CANFD_DEVID, CANCh, (ushort)i, pDestStdID, pDestExtID);
                         if (iRet != 0)
                         {
                             MessageBox.Show(String.Format("CANFD_GetCANMergeRule_CANFormat error. start idx={0}, iRet={1}", i, iRet),
@@ -526,7 +526,7 @@ namespace I_7532_FD_Utility {
                     {
 
                         #region 每4個一組拿
-                        iRet = I7532FD.CANFD_GetCANSplitRule_CANFormat(CANFD_DEVID, CANCh, (ushort)(i + 0), pDestStdID, pDestExtID);
+                        iRet = I7532FD.CANFD_GetCANSplitRule_CANFormat(CANFD_DEVID, CANCh, (ushort)i, pDestStdID, pDestExtID);
                         if (iRet != 0)
                         {
                             MessageBox.Show(String.Format("CANFD_GetCANSplitRule_CANFormat error. start idx={0}, iRet={1}", i, iRet),

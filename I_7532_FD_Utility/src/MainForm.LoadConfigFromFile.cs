@@ -167,8 +167,8 @@ namespace I_7532_FD_Utility
                                             // digits. For example, 291 (0x123) becomes "123", 5
                                             // becomes "005", and 0x923 is masked to "123".
                                             // CANID_Start keeps the unmasked value.
-                                            CAN1Param.CANFilter.arrSTDFrame[i].str_canid_start = Convert.ToString((((long)uiFromV) & 0x07FF), 16).ToUpper().PadLeft(3, '0');
-                                            CAN1Param.CANFilter.arrSTDFrame[i].str_canid_end = Convert.ToString((((long)uiToV) & 0x07FF), 16).ToUpper().PadLeft(3, '0');
+                                            CAN1Param.CANFilter.arrSTDFrame[i].str_canid_start = Convert.ToString((uiFromV & 0x07FF), 16).ToUpper().PadLeft(3, '0');
+                                            CAN1Param.CANFilter.arrSTDFrame[i].str_canid_end = Convert.ToString((uiToV & 0x07FF), 16).ToUpper().PadLeft(3, '0');
                                         }
                                         for (int i = 0; i < CAN1Param.CANFilter.EXTFIDNum; i++)
                                         {
@@ -182,8 +182,8 @@ namespace I_7532_FD_Utility
                                             // digits. For example, 6844 (0x1ABC) becomes
                                             // "00001ABC", and bits above 0x1FFFFFFF are dropped
                                             // only from the text, not from CANID_Start.
-                                            CAN1Param.CANFilter.arrEXTFrame[i].str_canid_start = Convert.ToString((((long)uiFromV) & 0x1FFFFFFF), 16).ToUpper().PadLeft(8, '0');
-                                            CAN1Param.CANFilter.arrEXTFrame[i].str_canid_end = Convert.ToString((((long)uiToV) & 0x1FFFFFFF), 16).ToUpper().PadLeft(8, '0');
+                                            CAN1Param.CANFilter.arrEXTFrame[i].str_canid_start = Convert.ToString((uiFromV & 0x1FFFFFFF), 16).ToUpper().PadLeft(8, '0');
+                                            CAN1Param.CANFilter.arrEXTFrame[i].str_canid_end = Convert.ToString((uiToV & 0x1FFFFFFF), 16).ToUpper().PadLeft(8, '0');
                                         }
                                     }
                                     else
@@ -210,8 +210,8 @@ namespace I_7532_FD_Utility
                                             uint uiToV = Convert.ToUInt32(szTo);
                                             CAN2Param.CANFilter.arrSTDFrame[i].CANID_Start = uiFromV;
                                             CAN2Param.CANFilter.arrSTDFrame[i].CANID_End = uiToV;
-                                            CAN2Param.CANFilter.arrSTDFrame[i].str_canid_start = Convert.ToString((((long)uiFromV) & 0x07FF), 16).ToUpper().PadLeft(3, '0');
-                                            CAN2Param.CANFilter.arrSTDFrame[i].str_canid_end = Convert.ToString((((long)uiToV) & 0x07FF), 16).ToUpper().PadLeft(3, '0');
+                                            CAN2Param.CANFilter.arrSTDFrame[i].str_canid_start = Convert.ToString((uiFromV & 0x07FF), 16).ToUpper().PadLeft(3, '0');
+                                            CAN2Param.CANFilter.arrSTDFrame[i].str_canid_end = Convert.ToString((uiToV & 0x07FF), 16).ToUpper().PadLeft(3, '0');
                                         }
                                         for (int i = 0; i < CAN2Param.CANFilter.EXTFIDNum; i++)
                                         {
@@ -221,8 +221,8 @@ namespace I_7532_FD_Utility
                                             uint uiToV = Convert.ToUInt32(szTo);
                                             CAN2Param.CANFilter.arrEXTFrame[i].CANID_Start = uiFromV;
                                             CAN2Param.CANFilter.arrEXTFrame[i].CANID_End = uiToV;
-                                            CAN2Param.CANFilter.arrEXTFrame[i].str_canid_start = Convert.ToString((((long)uiFromV) & 0x1FFFFFFF), 16).ToUpper().PadLeft(8, '0');
-                                            CAN2Param.CANFilter.arrEXTFrame[i].str_canid_end = Convert.ToString((((long)uiToV) & 0x1FFFFFFF), 16).ToUpper().PadLeft(8, '0');
+                                            CAN2Param.CANFilter.arrEXTFrame[i].str_canid_start = Convert.ToString((uiFromV & 0x1FFFFFFF), 16).ToUpper().PadLeft(8, '0');
+                                            CAN2Param.CANFilter.arrEXTFrame[i].str_canid_end = Convert.ToString((uiToV & 0x1FFFFFFF), 16).ToUpper().PadLeft(8, '0');
                                         }
                                     }
                                 }

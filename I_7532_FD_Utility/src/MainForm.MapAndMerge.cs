@@ -253,7 +253,7 @@ namespace I_7532_FD_Utility
                         MsgProperty[4] = string.Format("{0}", CAN1Param.CANRule.arrMerge[i].CANFDMsg_t.brs);
                         // The ID is shown in uppercase hex with no padding. For example, 0x1A3 is
                         // shown as "1A3".
-                        MsgProperty[5] = string.Format("{0}", Convert.ToString((long)CAN1Param.CANRule.arrMerge[i].CANFDMsg_t.id, 16).ToUpper());
+                        MsgProperty[5] = string.Format("{0}", Convert.ToString(CAN1Param.CANRule.arrMerge[i].CANFDMsg_t.id, 16).ToUpper());
                         // Stuff is padded to at least two hex digits. For example, 0xA is shown as
                         // "0A".
                         MsgProperty[6] = string.Format("{0}", Convert.ToString(CAN1Param.CANRule.arrMerge[i].CANFDMsg_t.stuff, 16).ToUpper().PadLeft(2, '0'));
@@ -290,7 +290,7 @@ namespace I_7532_FD_Utility
                         MsgProperty[2] = string.Format("{0}", (CAN2Param.CANRule.arrMerge[i].CANFDMsg_t.rtr == 0 ? "Data" : "RTR"));
                         MsgProperty[3] = string.Format("{0}", CAN2Param.CANRule.arrMerge[i].CANFDMsg_t.size);
                         MsgProperty[4] = string.Format("{0}", CAN2Param.CANRule.arrMerge[i].CANFDMsg_t.brs);
-                        MsgProperty[5] = string.Format("{0}", Convert.ToString((long)CAN2Param.CANRule.arrMerge[i].CANFDMsg_t.id, 16).ToUpper());
+                        MsgProperty[5] = string.Format("{0}", Convert.ToString(CAN2Param.CANRule.arrMerge[i].CANFDMsg_t.id, 16).ToUpper());
                         MsgProperty[6] = string.Format("{0}", Convert.ToString(CAN2Param.CANRule.arrMerge[i].CANFDMsg_t.stuff, 16).ToUpper().PadLeft(2, '0'));
                         dt_CANMergeRule.Rows.Add(
                             i, MsgProperty[0], MsgProperty[1], MsgProperty[2], MsgProperty[3], MsgProperty[4], MsgProperty[5], MsgProperty[6],

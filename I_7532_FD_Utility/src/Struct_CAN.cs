@@ -168,14 +168,13 @@ namespace I_7532_FD_Utility
         /// </summary>
         public MapRule_CANMsg(UInt32 Msg_t1, UInt32 Msg_t2, string strHexData)
         {
-            id = (uint)(Msg_t1 & 0x1FFFFFFF);
+            id = Msg_t1 & 0x1FFFFFFF;
             rtr = (byte)((Msg_t1 & 0x20000000) >> 29);
             xtd = (byte)((Msg_t1 & 0x40000000) >> 30);
             dlc = (byte)(Msg_t2 & 0x0000000F);
             brs = (byte)((Msg_t2 & 0x00000010) >> 4);
             fdf = (byte)((Msg_t2 & 0x00000020) >> 5);
             enable = (ushort)((Msg_t2 & 0x0000FFC0) >> 6);
-            size = (ushort)((Msg_t2 & 0xFFFF0000) >> 16);
             size = (ushort)((Msg_t2 & 0xFFFF0000) >> 16);
             // size is capped at 64 because data is always 64 bytes long.
             if (size > 64)
@@ -200,7 +199,7 @@ namespace I_7532_FD_Utility
 
         public MapRule_CANMsg(UInt32 Msg_t1, UInt32 Msg_t2, byte[] ByteData)
         {
-            id = (uint)(Msg_t1 & 0x1FFFFFFF);
+            id = Msg_t1 & 0x1FFFFFFF;
             rtr = (byte)((Msg_t1 & 0x20000000) >> 29);
             xtd = (byte)((Msg_t1 & 0x40000000) >> 30);
             dlc = (byte)(Msg_t2 & 0x0000000F);
@@ -218,7 +217,7 @@ namespace I_7532_FD_Utility
             {
                 data[i] = ByteData[i];
             }
-            strdata = BitConverter.ToString(data, 0, (int)size).ToUpper();
+            strdata = BitConverter.ToString(data, 0, size).ToUpper();
         }
 
         public UInt32 GetMsgMap_s1()
@@ -279,7 +278,7 @@ namespace I_7532_FD_Utility
 
         public MergeRule_CANMsg(UInt32 Msg_t1, UInt32 Msg_t2)
         {
-            id = (uint)(Msg_t1 & 0x1FFFFFFF);
+            id = Msg_t1 & 0x1FFFFFFF;
             rtr = (byte)((Msg_t1 & 0x20000000) >> 29);
             xtd = (byte)((Msg_t1 & 0x40000000) >> 30);
             dlc = (byte)(Msg_t2 & 0x0000000F);
@@ -325,7 +324,7 @@ namespace I_7532_FD_Utility
 
         public MergeRule_CANFDMsg(UInt32 Msg_t1, UInt32 Msg_t2)
         {
-            id = (uint)(Msg_t1 & 0x1FFFFFFF);
+            id = Msg_t1 & 0x1FFFFFFF;
             rtr = (byte)((Msg_t1 & 0x20000000) >> 29);
             xtd = (byte)((Msg_t1 & 0x40000000) >> 30);
             dlc = (byte)(Msg_t2 & 0x0000000F);
@@ -400,7 +399,7 @@ namespace I_7532_FD_Utility
 
         public SplitRule_CANMsg(UInt32 Msg_t1, UInt32 Msg_t2)
         {
-            id = (uint)(Msg_t1 & 0x1FFFFFFF);
+            id = Msg_t1 & 0x1FFFFFFF;
             rtr = (byte)((Msg_t1 & 0x20000000) >> 29);
             xtd = (byte)((Msg_t1 & 0x40000000) >> 30);
             dlc = (byte)(Msg_t2 & 0x0000000F);
