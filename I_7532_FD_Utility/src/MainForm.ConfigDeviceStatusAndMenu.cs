@@ -204,27 +204,27 @@ namespace I_7532_FD_Utility
                     }
 
                     //设置CAN通道帧数据映射规则格式
-                    uint[] pStart = new uint[Global.CANRuleMaxNum_Map];
-                    uint[] pEnd = new uint[Global.CANRuleMaxNum_Map];
-                    uint[] pStart2 = new uint[Global.CANRuleMaxNum_Map];
-                    uint[] pEnd2 = new uint[Global.CANRuleMaxNum_Map];
+                    uint[] pSrcMsg_s1 = new uint[Global.CANRuleMaxNum_Map];
+                    uint[] pSrcMsg_s2 = new uint[Global.CANRuleMaxNum_Map];
+                    uint[] pDestMsg_s1 = new uint[Global.CANRuleMaxNum_Map];
+                    uint[] pDestMsg_s2 = new uint[Global.CANRuleMaxNum_Map];
                     for (int i = 0; i < CANPort.CANRule.Map_Number; i++)
                     {
-                        pStart[i] = CANPort.CANRule.arrMap[i].CANMsg_Src.GetMsgMap_s1();
-                        pEnd[i] = CANPort.CANRule.arrMap[i].CANMsg_Src.GetMsgMap_s2();
-                        pStart2[i] = CANPort.CANRule.arrMap[i].CANMsg_Dest.GetMsgMap_s1();
-                        pEnd2[i] = CANPort.CANRule.arrMap[i].CANMsg_Dest.GetMsgMap_s2();
+                        pSrcMsg_s1[i] = CANPort.CANRule.arrMap[i].CANMsg_Src.GetMsgMap_s1();
+                        pSrcMsg_s2[i] = CANPort.CANRule.arrMap[i].CANMsg_Src.GetMsgMap_s2();
+                        pDestMsg_s1[i] = CANPort.CANRule.arrMap[i].CANMsg_Dest.GetMsgMap_s1();
+                        pDestMsg_s2[i] = CANPort.CANRule.arrMap[i].CANMsg_Dest.GetMsgMap_s2();
                     }
                     // The third argument chooses the side being written: 0 for source, 1 for
                     // destination. The same pairing is used for the data below.
-                    iRet = I7532FD.CANFD_SetCANMapRule_Format(CANFD_DEVID, CANPortNO, 0, pStart, pEnd);
+                    iRet = I7532FD.CANFD_SetCANMapRule_Format(CANFD_DEVID, CANPortNO, 0, pSrcMsg_s1, pSrcMsg_s2);
                     if (iRet != 0)
                     {
                         MessageBox.Show(string.Format("CANFD_SetCANMapRule_Format src error. iRet={0}", iRet), "Error",
                             MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
-                    iRet = I7532FD.CANFD_SetCANMapRule_Format(CANFD_DEVID, CANPortNO, 1, pStart2, pEnd2);
+                    iRet = I7532FD.CANFD_SetCANMapRule_Format(CANFD_DEVID, CANPortNO, 1, pDestMsg_s1, pDestMsg_s2);
                     if (iRet != 0)
                     {
                         MessageBox.Show(string.Format("CANFD_SetCANMapRule_Format dest error. iRet={0}", iRet), "Error",
@@ -322,8 +322,8 @@ namespace I_7532_FD_Utility
                     //设置CAN通道帧数据合并规则内容
                     for (int i = 0; i < CANPort.CANRule.Merge_Number; i += 4)
                     {
-                        uint[] CANS1Msg_s1 = new uint[32];
-                        uint[] CANS1Msg_s2 = new uint[32];
+                        uint[] pCANMsg_s1 = new uint[32];
+                        uint[] pCANMsg_s2 = new uint[32];
                         for (int j = 0; j < 4; j++)
                         {
                             if ((i + j) >= CANPort.CANRule.Merge_Number) break;
@@ -336,11 +336,11 @@ namespace I_7532_FD_Utility
                                 pMsg_s1[k] = CANPort.CANRule.arrMerge[i + j].CANMsg_t[k].GetMsgMerge_s1();
                                 pMsg_s2[k] = CANPort.CANRule.arrMerge[i + j].CANMsg_t[k].GetMsgMerge_s2();
                             }
-                            Array.Copy(pMsg_s1, 0, CANS1Msg_s1, j * 8, 8);
-                            Array.Copy(pMsg_s2, 0, CANS1Msg_s2, j * 8, 8);
+                            Array.Copy(pMsg_s1, 0, pCANMsg_s1, j * 8, 8);
+                            Array.Copy(pMsg_s2, 0, pCANMsg_s2, j * 8, 8);
                         }
 
-                        iRet = I7532FD.CANFD_SetCANMergeRule_CANFormat(CANFD_DEVID, CANPortNO, (ushort)i, CANS1Msg_s1, CANS1Msg_s2);
+                        iRet = I7532FD.CANFD_SetCANMergeRule_CANFormat(CANFD_DEVID, CANPortNO, (ushort)i, pCANMsg_s1, pCANMsg_s2);
                         if (iRet != 0)
                         {
                             MessageBox.Show(string.Format("CANFD_SetCANMergeRule_CANFormat error. idx={0}, iRet={1}", i, iRet), "Error",
@@ -406,8 +406,8 @@ namespace I_7532_FD_Utility
                     //设置CAN通道帧数据拆分规则内容
                     for (int i = 0; i < CANPort.CANRule.Split_Number; i += 4)
                     {
-                        uint[] CANS1Msg_s1 = new uint[32];
-                        uint[] CANS1Msg_s2 = new uint[32];
+                        uint[] pCANMsg_s1 = new uint[32];
+                        uint[] pCANMsg_s2 = new uint[32];
                         for (int j = 0; j < 4; j++)
                         {
                             if ((i + j) >= CANPort.CANRule.Split_Number) break;
@@ -419,11 +419,11 @@ namespace I_7532_FD_Utility
                                 pMsg_s1[k] = CANPort.CANRule.arrSplit[i + j].CANMsg_t[k].GetMsgSplit_s1();
                                 pMsg_s2[k] = CANPort.CANRule.arrSplit[i + j].CANMsg_t[k].GetMsgSplit_s2();
                             }
-                            Array.Copy(pMsg_s1, 0, CANS1Msg_s1, j * 8, 8);
-                            Array.Copy(pMsg_s2, 0, CANS1Msg_s2, j * 8, 8);
+                            Array.Copy(pMsg_s1, 0, pCANMsg_s1, j * 8, 8);
+                            Array.Copy(pMsg_s2, 0, pCANMsg_s2, j * 8, 8);
                         }
 
-                        iRet = I7532FD.CANFD_SetCANSplitRule_CANFormat(CANFD_DEVID, CANPortNO, (ushort)i, CANS1Msg_s1, CANS1Msg_s2);
+                        iRet = I7532FD.CANFD_SetCANSplitRule_CANFormat(CANFD_DEVID, CANPortNO, (ushort)i, pCANMsg_s1, pCANMsg_s2);
                         if (iRet != 0)
                         {
                             MessageBox.Show(string.Format("CANFD_SetCANSplitRule_CANFormat error. idx={0}, iRet={1}", i, iRet), "Error",

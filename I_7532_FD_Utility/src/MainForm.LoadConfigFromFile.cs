@@ -342,7 +342,7 @@ namespace I_7532_FD_Utility
                                             // The array always has 8 entries, whatever the count.
                                             // Slots at or past CANMsg_Num are filled with (0, 0),
                                             // so the rule object never holds nulls.
-                                            MergeRule_CANMsg[] dry_canmsgs = new MergeRule_CANMsg[8];
+                                            MergeRule_CANMsg[] canmsgs = new MergeRule_CANMsg[8];
                                             // Convert.ToByte throws for values above 255. Counts
                                             // from 9 to 255 are accepted, but only the first 8
                                             // messages are read. The full count is still passed to
@@ -360,10 +360,10 @@ namespace I_7532_FD_Utility
                                                     string szS2 = xmlNodeLs[0].SelectSingleNode(string.Concat(szRuleXPath, "//CANMsg[@no='", i, "']//MsgMerge_s2[@no='", j1, "']")).InnerText;
                                                     uint uiS1 = Convert.ToUInt32(szS1);
                                                     uint uiS2 = Convert.ToUInt32(szS2);
-                                                    dry_canmsgs[j1] = new MergeRule_CANMsg(uiS1, uiS2);
+                                                    canmsgs[j1] = new MergeRule_CANMsg(uiS1, uiS2);
                                                 }
                                                 else
-                                                    dry_canmsgs[j1] = new MergeRule_CANMsg(0, 0);
+                                                    canmsgs[j1] = new MergeRule_CANMsg(0, 0);
                                             }
 
                                             // The single CAN FD message for the rule is read after
@@ -373,12 +373,12 @@ namespace I_7532_FD_Utility
                                             string szCANFDMsg2 = xmlNodeLs[0].SelectSingleNode(string.Concat(szRuleXPath, "//CANFDMsg[@no='", i, "']//MsgMerge_s2")).InnerText;
                                             uint uiS11 = Convert.ToUInt32(szCANFDMsg1);
                                             uint uiS22 = Convert.ToUInt32(szCANFDMsg2);
-                                            MergeRule_CANFDMsg wet_canfdmsg = new MergeRule_CANFDMsg(uiS11, uiS22);
+                                            MergeRule_CANFDMsg canfdmsg = new MergeRule_CANFDMsg(uiS11, uiS22);
 
                                             // arrMerge is indexed by rule number with no bound
                                             // check here. A Merge_Number larger than the array
                                             // throws, and the catch reports it.
-                                            CAN1Param.CANRule.arrMerge[i] = new CANRule_Merge(CANMsg_Num, dry_canmsgs, wet_canfdmsg);
+                                            CAN1Param.CANRule.arrMerge[i] = new CANRule_Merge(CANMsg_Num, canmsgs, canfdmsg);
                                         }
                                     }
                                     else
@@ -391,7 +391,7 @@ namespace I_7532_FD_Utility
                                         for (int i = 0; i < CAN2Param.CANRule.Merge_Number; i++)
                                         {
                                             string szCANMsgNum = xmlNodeLs[0].SelectSingleNode(string.Concat(szRuleXPath, "//CANMsgNum[@no='", i, "']")).InnerText;
-                                            MergeRule_CANMsg[] dry_canmsgs = new MergeRule_CANMsg[8];
+                                            MergeRule_CANMsg[] canmsgs = new MergeRule_CANMsg[8];
                                             byte CANMsg_Num = Convert.ToByte(szCANMsgNum);
                                             for (byte j1 = 0; j1 < 8; j1++)
                                             {
@@ -401,19 +401,19 @@ namespace I_7532_FD_Utility
                                                     string szS2 = xmlNodeLs[0].SelectSingleNode(string.Concat(szRuleXPath, "//CANMsg[@no='", i, "']//MsgMerge_s2[@no='", j1, "']")).InnerText;
                                                     uint uiS1 = Convert.ToUInt32(szS1);
                                                     uint uiS2 = Convert.ToUInt32(szS2);
-                                                    dry_canmsgs[j1] = new MergeRule_CANMsg(uiS1, uiS2);
+                                                    canmsgs[j1] = new MergeRule_CANMsg(uiS1, uiS2);
                                                 }
                                                 else
-                                                    dry_canmsgs[j1] = new MergeRule_CANMsg(0, 0);
+                                                    canmsgs[j1] = new MergeRule_CANMsg(0, 0);
                                             }
 
                                             string szCANFDMsg1 = xmlNodeLs[0].SelectSingleNode(string.Concat(szRuleXPath, "//CANFDMsg[@no='", i, "']//MsgMerge_s1")).InnerText;
                                             string szCANFDMsg2 = xmlNodeLs[0].SelectSingleNode(string.Concat(szRuleXPath, "//CANFDMsg[@no='", i, "']//MsgMerge_s2")).InnerText;
                                             uint uiS11 = Convert.ToUInt32(szCANFDMsg1);
                                             uint uiS22 = Convert.ToUInt32(szCANFDMsg2);
-                                            MergeRule_CANFDMsg wet_canfdmsg = new MergeRule_CANFDMsg(uiS11, uiS22);
+                                            MergeRule_CANFDMsg canfdmsg = new MergeRule_CANFDMsg(uiS11, uiS22);
 
-                                            CAN2Param.CANRule.arrMerge[i] = new CANRule_Merge(CANMsg_Num, dry_canmsgs, wet_canfdmsg);
+                                            CAN2Param.CANRule.arrMerge[i] = new CANRule_Merge(CANMsg_Num, canmsgs, canfdmsg);
                                         }
                                     }
                                 }
@@ -438,7 +438,7 @@ namespace I_7532_FD_Utility
                                         for (int i = 0; i < CAN1Param.CANRule.Split_Number; i++)
                                         {
                                             string szCANMsgNum = xmlNodeLs[0].SelectSingleNode(string.Concat(szRuleXPath, "//CANMsgNum[@no='", i, "']")).InnerText;
-                                            SplitRule_CANMsg[] dry_canmsgs = new SplitRule_CANMsg[8];
+                                            SplitRule_CANMsg[] canmsgs = new SplitRule_CANMsg[8];
                                             byte CANMsg_Num = Convert.ToByte(szCANMsgNum);
                                             for (byte j1 = 0; j1 < 8; j1++)
                                             {
@@ -448,10 +448,10 @@ namespace I_7532_FD_Utility
                                                     string szS2 = xmlNodeLs[0].SelectSingleNode(string.Concat(szRuleXPath, "//CANMsg[@no='", i, "']//MsgSplit_s2[@no='", j1, "']")).InnerText;
                                                     uint uiS1 = Convert.ToUInt32(szS1);
                                                     uint uiS2 = Convert.ToUInt32(szS2);
-                                                    dry_canmsgs[j1] = new SplitRule_CANMsg(uiS1, uiS2);
+                                                    canmsgs[j1] = new SplitRule_CANMsg(uiS1, uiS2);
                                                 }
                                                 else
-                                                    dry_canmsgs[j1] = new SplitRule_CANMsg(0, 0);
+                                                    canmsgs[j1] = new SplitRule_CANMsg(0, 0);
                                             }
 
                                             string szCANFDMsg1 = xmlNodeLs[0].SelectSingleNode(string.Concat(szRuleXPath, "//CANFDMsg[@no='", i, "']//MsgSplit_s1")).InnerText;
@@ -461,9 +461,9 @@ namespace I_7532_FD_Utility
                                             // Here the CAN FD side is held in a SplitRule_CANMsg,
                                             // the same type as the 8 classic slots, not a separate
                                             // CAN FD type as in the merge rule.
-                                            SplitRule_CANMsg wet_canfdmsg = new SplitRule_CANMsg(uiS11, uiS22);
+                                            SplitRule_CANMsg canfdmsg = new SplitRule_CANMsg(uiS11, uiS22);
 
-                                            CAN1Param.CANRule.arrSplit[i] = new CANRule_Split(CANMsg_Num, dry_canmsgs, wet_canfdmsg);
+                                            CAN1Param.CANRule.arrSplit[i] = new CANRule_Split(CANMsg_Num, canmsgs, canfdmsg);
                                         }
                                     }
                                     else
@@ -476,7 +476,7 @@ namespace I_7532_FD_Utility
                                         for (int i = 0; i < CAN2Param.CANRule.Split_Number; i++)
                                         {
                                             string szCANMsgNum = xmlNodeLs[0].SelectSingleNode(string.Concat(szRuleXPath, "//CANMsgNum[@no='", i, "']")).InnerText;
-                                            SplitRule_CANMsg[] dry_canmsgs = new SplitRule_CANMsg[8];
+                                            SplitRule_CANMsg[] canmsgs = new SplitRule_CANMsg[8];
                                             byte CANMsg_Num = Convert.ToByte(szCANMsgNum);
                                             for (byte j1 = 0; j1 < 8; j1++)
                                             {
@@ -486,19 +486,19 @@ namespace I_7532_FD_Utility
                                                     string szS2 = xmlNodeLs[0].SelectSingleNode(string.Concat(szRuleXPath, "//CANMsg[@no='", i, "']//MsgSplit_s2[@no='", j1, "']")).InnerText;
                                                     uint uiS1 = Convert.ToUInt32(szS1);
                                                     uint uiS2 = Convert.ToUInt32(szS2);
-                                                    dry_canmsgs[j1] = new SplitRule_CANMsg(uiS1, uiS2);
+                                                    canmsgs[j1] = new SplitRule_CANMsg(uiS1, uiS2);
                                                 }
                                                 else
-                                                    dry_canmsgs[j1] = new SplitRule_CANMsg(0, 0);
+                                                    canmsgs[j1] = new SplitRule_CANMsg(0, 0);
                                             }
 
                                             string szCANFDMsg1 = xmlNodeLs[0].SelectSingleNode(string.Concat(szRuleXPath, "//CANFDMsg[@no='", i, "']//MsgSplit_s1")).InnerText;
                                             string szCANFDMsg2 = xmlNodeLs[0].SelectSingleNode(string.Concat(szRuleXPath, "//CANFDMsg[@no='", i, "']//MsgSplit_s2")).InnerText;
                                             uint uiS11 = Convert.ToUInt32(szCANFDMsg1);
                                             uint uiS22 = Convert.ToUInt32(szCANFDMsg2);
-                                            SplitRule_CANMsg wet_canfdmsg = new SplitRule_CANMsg(uiS11, uiS22);
+                                            SplitRule_CANMsg canfdmsg = new SplitRule_CANMsg(uiS11, uiS22);
 
-                                            CAN2Param.CANRule.arrSplit[i] = new CANRule_Split(CANMsg_Num, dry_canmsgs, wet_canfdmsg);
+                                            CAN2Param.CANRule.arrSplit[i] = new CANRule_Split(CANMsg_Num, canmsgs, canfdmsg);
                                         }                                        
                                     }
                                 }

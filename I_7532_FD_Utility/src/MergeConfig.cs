@@ -474,7 +474,7 @@ namespace I_7532_FD_Utility
 			}catch (Exception) {}
 		}
 
-		#region mehtord
+		#region method
 		//啟動即執行
 		private void MergeConfig_Load(object sender, System.EventArgs e)
 		{
@@ -662,10 +662,10 @@ namespace I_7532_FD_Utility
 		private void btnConfirm_Click(object sender, System.EventArgs e)
 		{
 			//檢查CANFD MEssage內容
-			string CANRule_NameDesc;
-			string CANFD_NameDesc;
-			uint u_CANRule_NameDesc;
-			uint u_CANFD_NameDesc;
+			string CANMsg_s1;
+			string CANMsg_s2;
+			uint u_CANMsg_s1;
+			uint u_CANMsg_s2;
 
 			MergeRule_CANMsg[] CANMsg_Merge = new MergeRule_CANMsg[8];
 			MergeRule_CANFDMsg CANFDMsg_Merge = new MergeRule_CANFDMsg(0,0);
@@ -703,14 +703,14 @@ namespace I_7532_FD_Utility
 			{
 				if(i<CANMsgNum)
 				{
-					CANRule_NameDesc = this.dt_CANMsg.Rows[i]["CANMsg_s1"].ToString();
-					CANFD_NameDesc = this.dt_CANMsg.Rows[i]["CANMsg_s2"].ToString();
+					CANMsg_s1 = this.dt_CANMsg.Rows[i]["CANMsg_s1"].ToString();
+					CANMsg_s2 = this.dt_CANMsg.Rows[i]["CANMsg_s2"].ToString();
 		
-					u_CANRule_NameDesc = System.Convert.ToUInt32(CANRule_NameDesc);
-					u_CANFD_NameDesc = System.Convert.ToUInt32(CANFD_NameDesc);
+					u_CANMsg_s1 = System.Convert.ToUInt32(CANMsg_s1);
+					u_CANMsg_s2 = System.Convert.ToUInt32(CANMsg_s2);
 		
 					//==================  CANFD Message整合的格式轉換  ==================
-					CANMsg_Merge[i] = new MergeRule_CANMsg(u_CANRule_NameDesc, u_CANFD_NameDesc);		
+					CANMsg_Merge[i] = new MergeRule_CANMsg(u_CANMsg_s1, u_CANMsg_s2);		
 				}
 				else
 				{
