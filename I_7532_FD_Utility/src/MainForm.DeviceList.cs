@@ -137,7 +137,7 @@ namespace I_7532_FD_Utility
 			btnSaveConfigToFile.Enabled = false;
 		}
 
-		private void Form1_Load(object sender, System.EventArgs e)
+		private void MainForm_Load(object sender, System.EventArgs e)
 		{
 			this.Text = string.Format("{0} v{1}", AssemblyProduct, AssemblyVersion);
 

@@ -127,8 +127,8 @@ namespace I_7532_FD_Utility
 						break;
 				}
 	        }
-	        catch(Exception o) {
-	            MessageBox.Show(o.Message, "Error",MessageBoxButtons.OK, MessageBoxIcon.Error);
+	        catch(Exception ex) {
+	            MessageBox.Show(ex.Message, "Error",MessageBoxButtons.OK, MessageBoxIcon.Error);
 	        }
 		}
 		#endregion

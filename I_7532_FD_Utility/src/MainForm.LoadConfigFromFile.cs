@@ -526,12 +526,12 @@ namespace I_7532_FD_Utility
                             MessageBox.Show("Invalid file format.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                          }
                     }
-                    catch (Exception xc)
+                    catch (Exception ex)
                     {
                         StartToConfigDevice = 0;
                         btnConfigDevice.Enabled = false;
                         btnSaveConfigToFile.Enabled = false;
-                        MessageBox.Show(xc.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }

@@ -565,11 +565,11 @@ namespace I_7532_FD_Utility
                         break;
                 }
             }
-            catch (Exception exError_method)
+            catch (Exception ex)
             {
                 // Only the exception text is shown. Values already written before the failure are
                 // not rolled back.
-                MessageBox.Show(exError_method.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         #endregion
